@@ -1,0 +1,9 @@
+using System;
+
+namespace ZenbeZa
+{
+    class GlobalParameters
+    {
+        public static String APPLICATION_PATH = "";
+    }
+}

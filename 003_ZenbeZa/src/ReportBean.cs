@@ -1,0 +1,9 @@
+namespace ZenbeZa
+{
+    class ReportBean
+    {
+        public string desc;
+        public string dt;
+        public ulong millis;
+    }
+}

@@ -25,20 +25,16 @@ namespace SolreTo
         /// Paths are relative, so they resolve against the process working directory, not the
         /// executable's folder.
         /// </summary>
-        public static String serviceFileName = "Config\\Services.xml";
+        public static String serviceFileName = ".\\Config\\Services.xml";
         public static String SERVICE_NAME = "WindowsServerMonitor";
 
-        public static String cpuFileName = "Config\\cpuUsage.xml";
-        public static String networkFileName = "Config\\networkUsage.xml";
-        public static String memFileName = "Config\\memUsage.xml";
-        public static String diskFileName = "Config\\diskUsage.xml";
-        /// <summary>
-        /// The lower-case "config" reaches the same folder as "Config", since Windows paths are
-        /// case-insensitive.
-        /// </summary>
-        public static String ACC_SETTINGS_FILE = "config\\AccountSettings.xml";
-        public static String MONITORING_TIME_FILE = "config\\MonitoringSettings.xml";
-        public static String ENABLEDISABLE_FILE = "config\\EnableDisable.xml";
+        public static String cpuFileName = ".\\Config\\cpuUsage.xml";
+        public static String networkFileName = ".\\Config\\networkUsage.xml";
+        public static String memFileName = ".\\Config\\memUsage.xml";
+        public static String diskFileName = ".\\Config\\diskUsage.xml";
+        public static String ACC_SETTINGS_FILE = ".\\Config\\AccountSettings.xml";
+        public static String MONITORING_TIME_FILE = ".\\Config\\MonitoringSettings.xml";
+        public static String ENABLEDISABLE_FILE = ".\\Config\\EnableDisable.xml";
 
         private static int SERVICE_BUTTON = 0;
         private static int DISK_BUTTON = 1;

@@ -215,6 +215,8 @@ namespace SolreTo
                 software.SetValue("id", Convert.ToUInt64(Math.Round(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalMilliseconds)).ToString());
                 software.SetValue("version", VersionManager.version);
                 software.SetValue("built", VersionManager.builtNumber.ToString());
+                // Closing writes the key out at once: the service reads Path as soon as it starts.
+                software.Close();
             }
             catch (Exception ex)
             {
@@ -728,7 +730,7 @@ namespace SolreTo
             }
             dsCpuUsage.ReadXml(cpuFileName);
             txt_CpuLimit.Value = Convert.ToDecimal(dsCpuUsage.Tables[0].Rows[0][0].ToString());
-            txt_CPUDuration.Value = Convert.ToDecimal(dsCpuUsage.Tables[0].Rows[0][1].ToString()) / 60 * 10;
+            txt_CPUDuration.Value = Convert.ToDecimal(dsCpuUsage.Tables[0].Rows[0][1].ToString()) / 60 * 20;
         }
 
         private void loadNetworkUsageFile()
@@ -773,7 +775,7 @@ namespace SolreTo
             }
             dsmemUsage.ReadXml(memFileName);
             txt_MemoryLimit.Value = Convert.ToDecimal(dsmemUsage.Tables[0].Rows[0][0].ToString());
-            txt_MemoryDuration.Value = Convert.ToDecimal(dsmemUsage.Tables[0].Rows[0][1].ToString()) / 60 * 10;
+            txt_MemoryDuration.Value = Convert.ToDecimal(dsmemUsage.Tables[0].Rows[0][1].ToString()) / 60 * 20;
         }
 
         private void reloadCpuUsageFile()
@@ -1086,25 +1088,25 @@ namespace SolreTo
 
         private void checkLogFolder()
         {
-            if (!Directory.Exists("logs"))
+            if (!Directory.Exists("Logs"))
             {
-                Directory.CreateDirectory("logs");
+                Directory.CreateDirectory("Logs");
             }
         }
 
         private void checkConfigFolder()
         {
-            if (!Directory.Exists("config"))
+            if (!Directory.Exists("Config"))
             {
-                Directory.CreateDirectory("config");
+                Directory.CreateDirectory("Config");
             }
         }
 
         private void checkReportsFolder()
         {
-            if (!Directory.Exists("reports"))
+            if (!Directory.Exists("Reports"))
             {
-                Directory.CreateDirectory("reports");
+                Directory.CreateDirectory("Reports");
             }
         }
 

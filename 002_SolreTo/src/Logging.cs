@@ -22,7 +22,7 @@ namespace SolreTo
             try
             {
                 
-                string fileName = GlobalParameters.APP_PATH  + "\\Logs\\" + getLogFileName() + ".log";
+                string fileName = ZenbeZa.GlobalParameters.APPLICATION_PATH  + "\\Logs\\" + getLogFileName() + ".log";
                 FileInfo logFileInfo = new FileInfo(fileName);
                 FileStream logFileStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 logFileStream.Seek(logFileStream.Length, SeekOrigin.Begin);

@@ -34,7 +34,7 @@ namespace SolreTo
             #endregion
             // writeLog builds its path from APP_PATH, so this must be set before the first log
             // call.
-            GlobalParameters.APP_PATH = Application.StartupPath;
+            ZenbeZa.GlobalParameters.APPLICATION_PATH = Application.StartupPath;
             Logging.writeLog("Application Started", Logging.INFO);
             
             checkAndCreateLogFolder();
@@ -237,10 +237,10 @@ namespace SolreTo
 
         static void checkAndCreateLogFolder()
         {
-            if (!Directory.Exists("logs"))
+            if (!Directory.Exists("Logs"))
             {
-                Directory.CreateDirectory("logs");
-                if (Directory.Exists("logs"))
+                Directory.CreateDirectory("Logs");
+                if (Directory.Exists("Logs"))
                     Logging.writeLog("Logs Folder Created", Logging.INFO);
                 else
                     Logging.writeLog("Unable to create logs folder", Logging.ERROR);

@@ -16,7 +16,7 @@ namespace ZenbeZa
        {
            try
            {
-               String filename = GlobalParameters.APPLICATION_PATH + "\\logs\\" + getLogFileName(logfile) + ".log" ;
+               String filename = GlobalParameters.APPLICATION_PATH + "\\Logs\\" + getLogFileName(logfile) + ".log" ;
                FileInfo info = new FileInfo(filename);
                    FileStream logfiles = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                    logfiles.Seek(logfiles.Length, SeekOrigin.Begin);

@@ -21,7 +21,7 @@ namespace ZenbeZa
         public static DataTable dt = new DataTable("SummaryInfo");
         public static String WeekDate = "" ;
         public static String REPORT_FILE = "Reports\\summary.xml";
-        public static String REPORT_LOG_FILE = "logs\\Report.txt";
+        public static String REPORT_LOG_FILE = "Logs\\Report.txt";
 
         
         

@@ -34,7 +34,7 @@ namespace ZenbeZa
         long memLimit;
         long memUsage;
         float memDuration;
-        public static string DATA_FILE = @"config\Services.xml";
+        public static string DATA_FILE = @"Config\Services.xml";
         public string description = "";
         public string servicename = "";
         public string state = "";
@@ -55,9 +55,9 @@ namespace ZenbeZa
 
         string disk = "";
         public static string ACC_FILE = @"Config\AccountSettings.xml";
-        public static string CPU_FIlE = @"Config\CPUUsage.xml";
-        public static string NETWORK_FIlE = @"Config\NetworkUsage.xml";
-        public static string MEM_FIlE = @"Config\MemUsage.xml";
+        public static string CPU_FIlE = @"Config\cpuUsage.xml";
+        public static string NETWORK_FIlE = @"Config\networkUsage.xml";
+        public static string MEM_FIlE = @"Config\memUsage.xml";
         public static string DISK_FIlE = @"Config\diskUsage.xml";
         public static string CHECK_CONFIG_FILE = @"Setting.txt";
         public static string MONITORING_SETTINGS = @"Config\MonitoringSettings.xml";
@@ -90,7 +90,7 @@ namespace ZenbeZa
         public static string NETWORK_LOG_FILE = @"Logs\Networklog.txt";
         public static Boolean isDebugModeOn = false;
 
-        public static string ENABLEDISABLE_CONF_FILE = @"Config\ENABLEDISABLE.xml";
+        public static string ENABLEDISABLE_CONF_FILE = @"Config\EnableDisable.xml";
 
         public bool enableService = true;
         public bool enableCpuUsage = true;

@@ -392,7 +392,7 @@ namespace SolreTo
                     // ServiceControllerStatus.ToString, or what these handlers set afterwards.
                     if (lst_Services.SelectedItems[0].SubItems[1].Text == "Stopped")
                     {
-                        services[index].Start();
+                        new ServiceController(lst_Services.SelectedItems[0].SubItems[2].Text).Start();
                         lst_Services.SelectedItems[0].SubItems[1].Text = "Running";
                         // Brings the context menu's Start/Stop enablement in line with the new
                         // status.
@@ -446,7 +446,7 @@ namespace SolreTo
                     int index = lst_Services.FocusedItem.Index;
                     if (lst_Services.SelectedItems[0].SubItems[1].Text == "Running")
                     {
-                        services[index].Stop();
+                        new ServiceController(lst_Services.SelectedItems[0].SubItems[2].Text).Stop();
                         lst_Services.SelectedItems[0].SubItems[1].Text = "Stopped";
                         cm_lstview_startstopstatus();
                     }

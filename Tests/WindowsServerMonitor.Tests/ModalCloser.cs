@@ -19,7 +19,7 @@ namespace WindowsServerMonitor.Tests
             timer.Interval = 300;
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !keep.Contains(f)).ToArray())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.IsDisposed && f.Visible && !keep.Contains(f)).ToArray())
                 {
                     seen.Add(text(f));
                     f.Close();

@@ -88,9 +88,7 @@ namespace WindowsServerMonitor.Tests
         [Fact]
         public void start_reads_the_install_path_runs_free_and_starts_the_monitors()
         {
-            RegistryKey key = Registry.LocalMachine.CreateSubKey("SOFTWARE\\SolreTo");
-            key.SetValue("Path", folder);
-            key.Close();
+            Machine.setValue("SOFTWARE\\SolreTo", "Path", folder);
             service::ZenbeZa.GlobalParameters.APPLICATION_PATH = "";
             Reflect.call(svc, "OnStart", new object[] { new string[0] });
             Assert.Equal(folder, service::ZenbeZa.GlobalParameters.APPLICATION_PATH);
@@ -102,7 +100,7 @@ namespace WindowsServerMonitor.Tests
             Assert.Equal(600000, cpu.Interval);
             Assert.Contains("Service Started", log("Servicelog.txt"));
             Assert.True(File.Exists(Path.Combine(folder, "Config", "EnableDisable.xml")));
-            Registry.LocalMachine.OpenSubKey("SOFTWARE", true).DeleteSubKeyTree("SolreTo");
+            Machine.deleteKey("SOFTWARE\\SolreTo");
         }
 
         [Fact]
@@ -179,19 +177,12 @@ namespace WindowsServerMonitor.Tests
             Assert.False(((System.Timers.Timer)Reflect.field(svc, "tm_NetworkUsage")).Enabled);
         }
     
-        protected static RegistryKey solreToKey()
-        {
-            return Registry.LocalMachine.CreateSubKey("SOFTWARE\\SolreTo");
-        }
-
         [Fact]
         public void summary_mail_every_n_days_lists_the_report_lines_under_headings()
         {
             saveAccountSettings(false, true, "7");
-            RegistryKey key = solreToKey();
-            key.SetValue("id", ((ulong)(DateTime.UtcNow.AddDays(-8) - new DateTime(1970, 1, 1)).TotalMilliseconds).ToString());
-            key.DeleteValue("lastReportSent", false);
-            key.Close();
+            Machine.deleteKey("SOFTWARE\\SolreTo");
+            Machine.setValue("SOFTWARE\\SolreTo", "id", ((ulong)(DateTime.UtcNow.AddDays(-8) - new DateTime(1970, 1, 1)).TotalMilliseconds).ToString());
             Reflect.call(svc, "checkingAccountSettings");
             for (int i = 0; i < 6; i++)
             {
@@ -206,23 +197,70 @@ namespace WindowsServerMonitor.Tests
             Assert.Contains("<h4><u>CPU</u></h4><table", body);
             Assert.Contains("testserver CPU Usage is High", body);
             Assert.Contains("<h4><u>Memory</u></h4><br>No abnormal activity", body);
-            Assert.NotNull(solreToKey().GetValue("lastReportSent"));
-            Registry.LocalMachine.OpenSubKey("SOFTWARE", true).DeleteSubKeyTree("SolreTo");
+            Assert.NotNull(Machine.value("SOFTWARE\\SolreTo", "lastReportSent"));
+            Machine.deleteKey("SOFTWARE\\SolreTo");
         }
 
         [Fact]
         public void hourly_licence_check_keeps_free_mode_and_writes_it_to_the_registry()
         {
-            solreToKey().Close();
+            Machine.setValue("SOFTWARE\\SolreTo", "version", "3.0");
             ServiceVersion.isTrialMode = false;
             Reflect.raise(svc, "tm_license_Elapsed");
-            Assert.Equal("True", solreToKey().GetValue("Trial"));
+            Assert.Equal("True", Machine.value("SOFTWARE\\SolreTo", "Trial"));
             File.WriteAllLines(Path.Combine(folder, "License.dat"), new[] { "SerialNo=" + LicenseTests.serial("D", DateTime.Today.AddDays(-1)) });
             ServiceVersion.isTrialMode = false;
             Reflect.raise(svc, "tm_license_Elapsed");
             Assert.True(ServiceVersion.isTrialMode);
-            Assert.Equal("True", solreToKey().GetValue("Trial"));
-            Registry.LocalMachine.OpenSubKey("SOFTWARE", true).DeleteSubKeyTree("SolreTo");
+            Assert.Equal("True", Machine.value("SOFTWARE\\SolreTo", "Trial"));
+            Machine.deleteKey("SOFTWARE\\SolreTo");
+        }
+    
+        [Fact]
+        public void stopped_monitored_service_mails_is_restarted_and_mails_again()
+        {
+            Machine.register("wsmtest1", "WSM Test One", "sleep 300", 3);
+            try
+            {
+                saveAccountSettings(true, false, "7");
+                form.loadSystemServices();
+                ((ListView)Reflect.field(form, "lst_Services")).Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == "wsmtest1").Checked = true;
+                form.saveMonitoringList();
+                Reflect.call(svc, "readServiceFile");
+                Reflect.raise(svc, "tm_Services_Elapsed");
+                Assert.Contains("WSM Test One Service Has Stopped on testserver", subjects()[0]);
+                Assert.Contains("WSM Test One Service Has Stopped", report());
+                Assert.Equal("Running", Machine.status("wsmtest1"));
+                Reflect.raise(svc, "tm_Services_Elapsed");
+                Assert.Contains(subjects(), s => s.Contains("WSM Test One Service Has Restarted on testserver"));
+            }
+            finally
+            {
+                Machine.unregister("wsmtest1");
+            }
+        }
+
+        [Fact]
+        public void fixed_drive_under_its_free_space_limit_mails_then_normal()
+        {
+            string drive = Machine.mountDrive(3000);
+            try
+            {
+                Reflect.call(form, "loadDrives");
+                form.getDiskUsageDefaultSettings();
+                Reflect.call(svc, "readDiskData");
+                // The free edition's limit is 2048 MB free: fill the 3 GB drive past it.
+                Machine.run("fallocate", "-l 1500M " + drive + "/fill");
+                Reflect.raise(svc, "tm_DiskUsage_Elapsed");
+                Assert.Single(subjects(), s => s.Contains("Limit Exceeded for Drive " + drive + " On testserver"));
+                File.Delete(drive + "/fill");
+                Reflect.raise(svc, "tm_DiskUsage_Elapsed");
+                Assert.Contains(subjects(), s => s.Contains("Drive " + drive + " Limit Back to Normal On testserver"));
+            }
+            finally
+            {
+                Machine.unmountDrive(drive);
+            }
         }
     }
 }

@@ -33,9 +33,7 @@ namespace WindowsServerMonitor.Tests
             server.ErrorDataReceived += (s, e) => { lock (requests) requests.AppendLine(e.Data); };
             server.BeginErrorReadLine();
             for (int i = 0; i < 50 && !answers(); i++) Thread.Sleep(100);
-            RegistryKey key = Registry.LocalMachine.CreateSubKey("SOFTWARE\\SolreTo");
-            key.SetValue("Path", folder);
-            key.Close();
+            Machine.setValue("SOFTWARE\\SolreTo", "Path", folder);
             // A licence file whose date has passed: the service runs free and reports its serial.
             File.WriteAllLines(Path.Combine(folder, "License.dat"), new[] { "CompanyName=TestCompany", "SerialNo=" + LicenseTests.serial("D", DateTime.Today.AddDays(-1)) });
         }
@@ -43,7 +41,7 @@ namespace WindowsServerMonitor.Tests
         public void Dispose()
         {
             server.Kill();
-            Registry.LocalMachine.OpenSubKey("SOFTWARE", true).DeleteSubKeyTree("SolreTo");
+            Machine.deleteKey("SOFTWARE\\SolreTo");
             Directory.Delete(site, true);
             TestFolder.remove(folder);
         }
@@ -73,6 +71,8 @@ namespace WindowsServerMonitor.Tests
         {
             ProcessStartInfo info = new ProcessStartInfo("faketime", "\"" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + " 00:05:00\" csharp " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update-check.cs"));
             info.UseShellExecute = false;
+            // Mono's own sleeps need the real monotonic clock.
+            info.EnvironmentVariables["FAKETIME_DONT_FAKE_MONOTONIC"] = "1";
             info.EnvironmentVariables["WSM_SERVICE"] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WindowsServerMonitorService.exe");
             Process.Start(info).WaitForExit(60000);
             Thread.Sleep(1000);

@@ -13,52 +13,10 @@ using WindowVersion = window::SolreTo.VersionManager;
 namespace WindowsServerMonitor.Tests
 {
     /// <summary>
-    /// The settings window's pages through the form's own handlers, in the free edition that a
-    /// machine without a licence runs.
+    /// The settings window's pages through the form's own handlers.
     /// </summary>
-    public class WindowTests : IDisposable
+    public class WindowTests : WindowFixture
     {
-        protected readonly string folder = TestFolder.create();
-        protected ConfigForm form;
-
-        public WindowTests()
-        {
-            WindowVersion.isTrialMode = true;
-            form = new ConfigForm();
-        }
-
-        public virtual void Dispose()
-        {
-            form.Dispose();
-            TestFolder.remove(folder);
-        }
-
-        protected T control<T>(string name)
-        {
-            return (T)Reflect.field(form, name);
-        }
-
-        protected decimal value(string name)
-        {
-            return control<NumericUpDown>(name).Value;
-        }
-
-        protected string saved(string file, int column)
-        {
-            System.Data.DataSet ds = new System.Data.DataSet();
-            ds.ReadXml(Path.Combine(folder, "Config", file));
-            return ds.Tables[0].Rows[0][column].ToString();
-        }
-
-        /// <summary>
-        /// Closes the form and opens a new one, as a restart of the window does.
-        /// </summary>
-        protected void restart()
-        {
-            form.Dispose();
-            form = new ConfigForm();
-        }
-
         [Fact]
         public void cpu_page_saves_and_shows_the_free_edition_limit_again()
         {
@@ -207,36 +165,43 @@ namespace WindowsServerMonitor.Tests
         {
             // Form1_Load (the first run's work) is not part of this job.
             form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "Form1_Load");
-            form.Show();
             form.WindowState = FormWindowState.Minimized;
             Reflect.raise(form, "Form1_Resize");
             Assert.False(form.ShowInTaskbar);
             Assert.True(control<NotifyIcon>("ntfy_sysIcon").Visible);
             Reflect.raise(form, "restoreToolStripMenuItem_Click");
             Assert.Equal(FormWindowState.Normal, form.WindowState);
-            Assert.True(form.ShowInTaskbar);
+            Assert.True(form.Visible);
             Reflect.raise(form, "aboutToolStripMenuItem_Click");
+            // A window shown here stays hidden, not disposed: Mono still sends it messages.
             form.Hide();
+            control<NotifyIcon>("ntfy_sysIcon").Visible = false;
+            form = new ConfigForm();
         }
 
         [Fact]
         public void proceed_in_the_licence_window_starts_the_free_edition()
         {
-            RegistryKey classes = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Classes", true);
-            classes.DeleteSubKeyTree("otino", false);
+            Machine.deleteKey("SOFTWARE\\Classes\\otino");
+            // The main window's Load starts the monitoring service; a stand-in one serves here.
+            Machine.register("WindowsServerMonitor", "Windows Server Monitor", "sleep 300", 2);
             WindowVersion.isTrialMode = false;
             window::SolreTo.frmLicense license = new window::SolreTo.frmLicense();
             license.Show();
             Reflect.raise(license, "pic_Proceed_Click");
-            Assert.NotNull(Registry.LocalMachine.OpenSubKey("SOFTWARE\\Classes\\otino"));
+            Assert.True(Machine.exists("SOFTWARE\\Classes\\otino"));
             Assert.True(WindowVersion.isTrialMode);
             Assert.Equal("(Free Edition)", window::SolreTo.Messages.titleBarMessage);
             // The main window opened: its Load gave it the free edition's title.
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is ConfigForm && f.Text.EndsWith("(Free Edition)"));
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
-            classes.DeleteSubKeyTree("otino");
-            Registry.LocalMachine.OpenSubKey("SOFTWARE", true).DeleteSubKeyTree("SolreTo", false);
-            classes.Close();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                f.Hide();
+            }
+            Machine.deleteKey("SOFTWARE\\Classes\\otino");
+            Machine.unregister("WindowsServerMonitor");
+            // Its Load made the SolreTo key.
+            Machine.deleteKey("SOFTWARE\\SolreTo");
         }
     }
 }

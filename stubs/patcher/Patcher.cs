@@ -7,7 +7,9 @@ class Patcher
 {
     static void Main(string[] args)
     {
-        string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "patcher.log");
+        // The service names it with Windows separators, which MONO_IOMAP maps for the file only.
+        string exe = Environment.GetCommandLineArgs()[0].Replace('\\', Path.DirectorySeparatorChar);
+        string log = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(exe)), "patcher.log");
         File.AppendAllText(log, "patcher ran " + DateTime.Now.ToString("s") + Environment.NewLine);
     }
 }

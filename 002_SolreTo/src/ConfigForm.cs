@@ -894,7 +894,7 @@ namespace SolreTo
                 // Otherwise the first drive is preselected in the combo box.
                 DiskBean db = (DiskBean)disks[0];
                 cmb_Drives.Text = db.getCaption();
-                txt_DriveLimit.Value = db.getDriveLimit();
+                getLimitList();
                 for (int i = 0; i < disks.Count; i++)
                 {
                     DiskBean db1 = (DiskBean)disks[i];

@@ -134,14 +134,18 @@ namespace WindowsServerMonitor.Tests
                 ListViewItem row = control<ListView>("listView2").Items.Cast<ListViewItem>().Single(i => i.Text == drive);
                 Assert.EndsWith(" MB", row.SubItems[1].Text);
                 Assert.Equal("2048", row.SubItems[4].Text);
-                // The free edition pins the limit it shows for the first drive.
-                string first = control<ComboBox>("cmb_Drives").Items[0].ToString();
-                control<ComboBox>("cmb_Drives").Text = first;
-                Reflect.raise(form, "cmb_Drives_SelectedIndexChanged");
-                Reflect.raise(form, "btn_Disk_Click");
+                // The free edition pins the limit; a drive other than the first is picked.
+                using (ModalCloser closer = new ModalCloser(form))
+                {
+                    control<ComboBox>("cmb_Drives").Text = drive;
+                    Reflect.raise(form, "cmb_Drives_SelectedIndexChanged");
+                    Reflect.raise(form, "btn_Disk_Click");
+                    Assert.Empty(closer.seen);
+                }
                 System.Data.DataSet ds = new System.Data.DataSet();
                 ds.ReadXml(Path.Combine(folder, "Config", "diskUsage.xml"));
-                Assert.Equal("2048", ds.Tables[0].Rows.Cast<System.Data.DataRow>().Single(r => r[0].ToString() == first)[1]);
+                Assert.Equal("2048", ds.Tables[0].Rows.Cast<System.Data.DataRow>().Single(r => r[0].ToString() == drive)[1]);
+                Assert.Contains(control<ListView>("listView2").Items.Cast<ListViewItem>(), i => i.Text == drive);
             }
             finally
             {

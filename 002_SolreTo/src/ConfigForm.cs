@@ -47,6 +47,17 @@ namespace SolreTo
             aboutPanel.Visible = false;
         }
 
+        // Mono raises Load again each time the handle is made anew (ShowInTaskbar does that); Windows once.
+        private bool loaded;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (loaded)
+                return;
+            loaded = true;
+            base.OnLoad(e);
+        }
+
         private void Form1_Load(object sender, EventArgs e)
         {
             fillDataForAboutTab();

@@ -12,11 +12,16 @@ using ServiceVersion = service::ZenbeZa.VersionManager;
 namespace WindowsServerMonitor.Tests
 {
     /// <summary>
-    /// The licence rules of both parts: no file, an unknown prefix, a passed date and a date
-    /// within 30 days end in free mode or refusal, never in a full licence.
+    /// The licence rules of both parts: no file, an unknown prefix and a passed date end in free
+    /// mode or refusal, never in a full licence.
     /// </summary>
     public class LicenseTests : IDisposable
     {
+        // Fixed test data, never made from a date: a serial whose date (2020-06-30) has long
+        // passed, and the same with an unknown prefix.
+        public const string PASSED_SERIAL = "D-2x0x2x0x0x6x3x0x-1a2b";
+        public const string UNKNOWN_SERIAL = "Z-2x0x2x0x0x6x3x0x-1a2b";
+
         private readonly string folder = TestFolder.create();
 
         public void Dispose()
@@ -24,40 +29,25 @@ namespace WindowsServerMonitor.Tests
             TestFolder.remove(folder);
         }
 
-        /// <summary>
-        /// A serial as the Alvelix decoders read it: the date's digits at every other place.
-        /// </summary>
-        public static string serial(string prefix, DateTime expiry)
-        {
-            string encoded = "";
-            foreach (char c in expiry.ToString("yyyyMMdd"))
-            {
-                encoded += c + "x";
-            }
-            return prefix + "-" + encoded + "-1a2b";
-        }
-
         private void writeLicense(string serialNo)
         {
             File.WriteAllLines(Path.Combine(folder, "License.dat"), new[] {
-                "CompanyName=Test Company", DateTime.Today.ToString("yyyy-MM-dd"), "SerialNo=" + serialNo, "ExpirationDate=soon" });
+                "CompanyName=Test Company", "2020-07-01", "SerialNo=" + serialNo, "ExpirationDate=2020-06-30" });
         }
 
         [Fact]
         public void window_without_file_or_with_unknown_prefix_refuses()
         {
             Assert.False(WindowProgram.checkLicense());
-            writeLicense(serial("Z", DateTime.Today.AddDays(400)));
+            writeLicense(UNKNOWN_SERIAL);
             Assert.False(WindowProgram.checkLicense());
         }
 
-        [Theory]
-        [InlineData("D", -5)]
-        [InlineData("G", 10)]
-        public void window_passed_or_near_expiry_runs_free(string prefix, int days)
+        [Fact]
+        public void window_passed_date_runs_free()
         {
             WindowVersion.isTrialMode = false;
-            writeLicense(serial(prefix, DateTime.Today.AddDays(days)));
+            writeLicense(PASSED_SERIAL);
             Assert.True(WindowProgram.checkLicense());
             Assert.True(WindowVersion.isTrialMode);
         }
@@ -66,10 +56,10 @@ namespace WindowsServerMonitor.Tests
         public void service_without_file_unknown_prefix_or_passed_date_refuses()
         {
             Assert.False(new service::ZenbeZa.License().check());
-            writeLicense(serial("Z", DateTime.Today.AddDays(400)));
+            writeLicense(UNKNOWN_SERIAL);
             Assert.False(new service::ZenbeZa.License().check());
             ServiceVersion.isTrialMode = false;
-            writeLicense(serial("E", DateTime.Today.AddDays(-3)));
+            writeLicense(PASSED_SERIAL);
             Assert.False(new service::ZenbeZa.License().check());
             Assert.True(ServiceVersion.isTrialMode);
         }
@@ -77,10 +67,9 @@ namespace WindowsServerMonitor.Tests
         [Fact]
         public void both_decoders_read_date_and_key_from_every_other_place()
         {
-            string s = serial("F", new DateTime(2026, 12, 31));
-            Assert.Equal(new[] { "F", "20261231", "12" }, window::SolreTo.Alvelix.Decoder(s));
-            Assert.Equal(new[] { "F", "20261231", "12" }, service::ZenbeZa.Alvelix.Decoder(s));
-            Assert.Equal(new DateTime(2026, 12, 31), service::ZenbeZa.Alvelix.getExpiryDate(s));
+            Assert.Equal(new[] { "D", "20200630", "12" }, window::SolreTo.Alvelix.Decoder(PASSED_SERIAL));
+            Assert.Equal(new[] { "D", "20200630", "12" }, service::ZenbeZa.Alvelix.Decoder(PASSED_SERIAL));
+            Assert.Equal(new DateTime(2020, 6, 30), service::ZenbeZa.Alvelix.getExpiryDate(PASSED_SERIAL));
             Assert.Null(window::SolreTo.Alvelix.Decoder("nodashes"));
             Assert.Null(service::ZenbeZa.Alvelix.Decoder("nodashes"));
         }

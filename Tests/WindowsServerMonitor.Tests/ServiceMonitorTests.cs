@@ -208,7 +208,7 @@ namespace WindowsServerMonitor.Tests
             ServiceVersion.isTrialMode = false;
             Reflect.raise(svc, "tm_license_Elapsed");
             Assert.Equal("True", Machine.value("SOFTWARE\\SolreTo", "Trial"));
-            File.WriteAllLines(Path.Combine(folder, "License.dat"), new[] { "SerialNo=" + LicenseTests.serial("D", DateTime.Today.AddDays(-1)) });
+            File.WriteAllLines(Path.Combine(folder, "License.dat"), new[] { "SerialNo=" + LicenseTests.PASSED_SERIAL });
             ServiceVersion.isTrialMode = false;
             Reflect.raise(svc, "tm_license_Elapsed");
             Assert.True(ServiceVersion.isTrialMode);

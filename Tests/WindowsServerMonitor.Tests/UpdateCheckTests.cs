@@ -35,7 +35,7 @@ namespace WindowsServerMonitor.Tests
             for (int i = 0; i < 50 && !answers(); i++) Thread.Sleep(100);
             Machine.setValue("SOFTWARE\\SolreTo", "Path", folder);
             // A licence file whose date has passed: the service runs free and reports its serial.
-            File.WriteAllLines(Path.Combine(folder, "License.dat"), new[] { "CompanyName=TestCompany", "SerialNo=" + LicenseTests.serial("D", DateTime.Today.AddDays(-1)) });
+            File.WriteAllLines(Path.Combine(folder, "License.dat"), new[] { "CompanyName=TestCompany", "SerialNo=" + LicenseTests.PASSED_SERIAL });
         }
 
         public void Dispose()

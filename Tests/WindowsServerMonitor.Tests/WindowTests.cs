@@ -1,5 +1,6 @@
 extern alias window;
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -149,6 +150,58 @@ namespace WindowsServerMonitor.Tests
         }
 
         [Fact]
+        public void about_page_web_address_is_handed_to_the_browser()
+        {
+            // xdg-open hands a web address to the browser that BROWSER names: here a recorder.
+            string record = Path.Combine(folder, "browser.txt");
+            File.WriteAllText(Path.Combine(folder, "browser.sh"), "echo \"$1\" >> " + record + "\n");
+            Environment.SetEnvironmentVariable("BROWSER", "/bin/sh " + Path.Combine(folder, "browser.sh"));
+            try
+            {
+                Reflect.raise(form, "lbl_webadd_Click");
+                for (int i = 0; i < 100 && !File.Exists(record); i++) Thread.Sleep(100);
+                Assert.Equal("http://www.product-site.example\n", File.ReadAllText(record));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BROWSER", null);
+            }
+        }
+
+        [Fact]
+        public void a_second_copy_exits_at_once_while_the_first_runs()
+        {
+            // Without a licence or the free-edition marker the first copy waits in the licence window.
+            Machine.deleteKey("SOFTWARE\\Classes\\otino");
+            Directory.Delete(Path.Combine(folder, "Logs"));
+            Process first = startWindow();
+            Process second = null;
+            try
+            {
+                // It makes the Logs folder after its own duplicate check.
+                for (int i = 0; i < 200 && !Directory.Exists(Path.Combine(folder, "Logs")); i++) Thread.Sleep(100);
+                second = startWindow();
+                Assert.True(second.WaitForExit(15000));
+                Assert.False(first.HasExited);
+            }
+            finally
+            {
+                foreach (Process copy in new[] { first, second })
+                {
+                    if (copy != null && !copy.HasExited) copy.Kill();
+                }
+            }
+        }
+
+        private Process startWindow()
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WindowsServerMonitor.exe"));
+            info.UseShellExecute = false;
+            info.WorkingDirectory = folder;
+            return Process.Start(info);
+        }
+
+        [Fact]
         public void help_labels_open_the_tip_window_with_their_text()
         {
             using (ModalCloser closer = new ModalCloser(form))
@@ -163,20 +216,41 @@ namespace WindowsServerMonitor.Tests
         [Fact]
         public void minimizing_hides_to_the_tray_and_restore_brings_it_back()
         {
-            // Form1_Load (the first run's work) is not part of this job.
-            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "Form1_Load");
-            form.WindowState = FormWindowState.Minimized;
-            Reflect.raise(form, "Form1_Resize");
-            Assert.False(form.ShowInTaskbar);
-            Assert.True(control<NotifyIcon>("ntfy_sysIcon").Visible);
-            Reflect.raise(form, "restoreToolStripMenuItem_Click");
-            Assert.Equal(FormWindowState.Normal, form.WindowState);
-            Assert.True(form.Visible);
+            // The shown window's Load (the first run) starts the monitoring service: a stand-in.
+            Machine.register("WindowsServerMonitor", "Windows Server Monitor", "sleep 300", 2);
+            using (ModalCloser closer = new ModalCloser(form))
+            {
+                form.Show();
+                foreach (string restore in new[] { "restoreToolStripMenuItem_Click", "notifyIcon1_MouseDoubleClick" })
+                {
+                    // The window manager minimizes the shown window (Resize follows) in its own time.
+                    form.WindowState = FormWindowState.Minimized;
+                    waitFor(() => !form.ShowInTaskbar);
+                    Assert.True(control<NotifyIcon>("ntfy_sysIcon").Visible);
+                    Reflect.raise(form, restore);
+                    waitFor(() => form.WindowState == FormWindowState.Normal);
+                    Assert.True(form.Visible);
+                }
+                // Mono makes the handle anew for ShowInTaskbar; a second Load would end the window.
+                Assert.Empty(closer.seen);
+            }
             Reflect.raise(form, "aboutToolStripMenuItem_Click");
             // A window shown here stays hidden, not disposed: Mono still sends it messages.
             form.Hide();
             control<NotifyIcon>("ntfy_sysIcon").Visible = false;
             form = new ConfigForm();
+            Machine.unregister("WindowsServerMonitor");
+            Machine.deleteKey("SOFTWARE\\SolreTo");
+        }
+
+        private static void waitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(done());
         }
 
         [Fact]

@@ -1,0 +1,89 @@
+// Stand-in for System.Diagnostics.Process in the settings window under Mono, with the members
+// that the window and its stand-ins call, each handed to Mono's own Process through the extern
+// alias "mono" on System.dll (Directory.Build.targets). Two differ, as on Windows: ProcessName
+// of another Mono process is the assembly on its command line, not the runtime's file name, and
+// Start of a web address hands it to the desktop's opener, xdg-open, as Windows' shell does.
+extern alias mono;
+
+using System.IO;
+
+namespace System.Diagnostics
+{
+    public class Process : IDisposable
+    {
+        private readonly mono::System.Diagnostics.Process process;
+
+        private Process(mono::System.Diagnostics.Process process)
+        {
+            this.process = process;
+        }
+
+        public int Id
+        {
+            get { return process.Id; }
+        }
+
+        /// <summary>
+        /// Mono names another Mono process "mono" or "mono-sgen"; Windows would name it after its
+        /// assembly, the first .exe in /proc/pid/cmdline, without ".exe".
+        /// </summary>
+        public string ProcessName
+        {
+            get
+            {
+                string name = process.ProcessName;
+                if (!name.StartsWith("mono"))
+                    return name;
+                try
+                {
+                    foreach (string arg in File.ReadAllText("/proc/" + process.Id + "/cmdline").Split('\0'))
+                    {
+                        if (arg.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
+                            return Path.GetFileNameWithoutExtension(arg);
+                    }
+                }
+                catch (IOException)
+                {
+                }
+                return name;
+            }
+        }
+
+        public static Process[] GetProcesses()
+        {
+            return Array.ConvertAll(mono::System.Diagnostics.Process.GetProcesses(), p => new Process(p));
+        }
+
+        /// <summary>
+        /// A web address goes to xdg-open, which starts the desktop's browser; anything else to
+        /// Mono's Process.Start.
+        /// </summary>
+        public static Process Start(string fileName)
+        {
+            Uri uri;
+            if (Uri.TryCreate(fileName, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+                return Start(new ProcessStartInfo("xdg-open", "\"" + fileName + "\"") { UseShellExecute = false });
+            return wrap(mono::System.Diagnostics.Process.Start(fileName));
+        }
+
+        public static Process Start(ProcessStartInfo startInfo)
+        {
+            return wrap(mono::System.Diagnostics.Process.Start(startInfo));
+        }
+
+        public void WaitForExit()
+        {
+            process.WaitForExit();
+        }
+
+        public void Dispose()
+        {
+            process.Dispose();
+        }
+
+        private static Process wrap(mono::System.Diagnostics.Process process)
+        {
+            return process == null ? null : new Process(process);
+        }
+    }
+}

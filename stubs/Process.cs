@@ -55,20 +55,17 @@ namespace System.Diagnostics
         }
 
         /// <summary>
-        /// A web address goes to xdg-open, which starts the desktop's browser; anything else to
-        /// Mono's Process.Start.
+        /// Windows' shell opens what it is given (here web addresses) with the desktop's program;
+        /// xdg-open does that here.
         /// </summary>
         public static Process Start(string fileName)
         {
-            Uri uri;
-            if (Uri.TryCreate(fileName, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
-                return Start(new ProcessStartInfo("xdg-open", "\"" + fileName + "\"") { UseShellExecute = false });
-            return wrap(mono::System.Diagnostics.Process.Start(fileName));
+            return Start(new ProcessStartInfo("xdg-open", "\"" + fileName + "\"") { UseShellExecute = false });
         }
 
         public static Process Start(ProcessStartInfo startInfo)
         {
-            return wrap(mono::System.Diagnostics.Process.Start(startInfo));
+            return new Process(mono::System.Diagnostics.Process.Start(startInfo));
         }
 
         public void WaitForExit()
@@ -79,11 +76,6 @@ namespace System.Diagnostics
         public void Dispose()
         {
             process.Dispose();
-        }
-
-        private static Process wrap(mono::System.Diagnostics.Process process)
-        {
-            return process == null ? null : new Process(process);
         }
     }
 }

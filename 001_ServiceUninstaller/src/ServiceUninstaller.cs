@@ -29,12 +29,15 @@ namespace ServiceUninstaller
             base.Uninstall(data);
             // Both keys open writable; without an SolreTo key the step ends here, removing
             // nothing.
-            RegistryKey key = Registry.LocalMachine.OpenSubKey("SOFTWARE", true).OpenSubKey("SolreTo", true);
+            RegistryKey software = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
+            RegistryKey key = software.OpenSubKey("SolreTo", true);
+            software.Close();
 
             if (key == null)
                 return;
 
             string sParentPath = key.GetValue("Path").ToString();
+            key.Close();
             
             // "/u" runs the service executable's installers in uninstall mode, which unregisters
             // the service.
@@ -42,6 +45,7 @@ namespace ServiceUninstaller
             RegistryKey key2 = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
             // DeleteSubKey throws if SolreTo still has child keys.
             key2.DeleteSubKey("SolreTo");
+            key2.Close();
         }   // void Uninstall(IDictionary data)
 
         /// <summary> 

@@ -196,10 +196,11 @@ namespace SolreTo
         public void generateTitle()
         {
             
-            // Opening SOFTWARE with write access throws if the process lacks that right, even
-            // though only reads follow. If the SolreTo key is missing, VersionManager keeps its
-            // current values.
-            RegistryKey k = Registry.LocalMachine.OpenSubKey("SOFTWARE", true).OpenSubKey("SolreTo");
+            // Both keys open for reading only. If the SolreTo key is missing, VersionManager keeps
+            // its current values.
+            RegistryKey software = Registry.LocalMachine.OpenSubKey("SOFTWARE");
+            RegistryKey k = software.OpenSubKey("SolreTo");
+            software.Close();
             if(k != null)
             {
                 // "2.0" and "112" apply only when the key exists but the value is absent.
@@ -207,6 +208,7 @@ namespace SolreTo
                 string build = k.GetValue("built", "112").ToString();
                 // A non-numeric "built" value makes Convert.ToInt32 throw FormatException.
                 VersionManager.builtNumber= Convert.ToInt32(build);
+                k.Close();
 
             }
            
@@ -779,13 +781,14 @@ namespace SolreTo
 
 
         /// <summary>
-        /// Sends a test message with the entered settings and reports only success or failure. Any
-        /// exception is swallowed, so its details never reach the user.
+        /// Sends a test message with the entered settings and reports success, or failure with
+        /// the cause that the send gave.
         /// </summary>
         private void btn_Test_Click_1(object sender, EventArgs e)
         {
 
             bool isEmailSent = false;
+            string failure = "";
             try
             {
                 MailMessage message = new MailMessage();
@@ -827,8 +830,9 @@ namespace SolreTo
                                
             }
          
-            catch (Exception)
+            catch (Exception ex)
            {
+                failure = ex.GetBaseException().Message;
            }
 
        
@@ -843,7 +847,8 @@ namespace SolreTo
                   "\nPlease check the following " +
                   "\n1)SMTP Server host name or ip is correct" +
                   "\n2)User name and password for SMTP authentication is correct" +
-                  "\n3)A valid recepient email or text message recepient is specified", "Test Unsuccessful", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                  "\n3)A valid recepient email or text message recepient is specified" +
+                  "\n\n" + failure, "Test Unsuccessful", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
                    
         }

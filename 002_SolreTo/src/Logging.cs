@@ -24,20 +24,16 @@ namespace SolreTo
                 
                 string fileName = ZenbeZa.GlobalParameters.APPLICATION_PATH  + "\\Logs\\" + getLogFileName() + ".log";
                 FileInfo logFileInfo = new FileInfo(fileName);
-                FileStream logFileStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
-                logFileStream.Seek(logFileStream.Length, SeekOrigin.Begin);
-                string str = "[" + getTypeString(type) + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "--" + text + "\r\n";
-                 char[] charArray = str.ToCharArray();
-                byte[] bytearray = new byte[charArray.Length];
-                for (int i = 0; i < charArray.Length; i++)
+                using (FileStream logFileStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite))
                 {
-                    // Each char is written as its low byte only.
-                    bytearray[i] = (byte) charArray[i];
-                }
+                    logFileStream.Seek(logFileStream.Length, SeekOrigin.Begin);
+                    string str = "[" + getTypeString(type) + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]" + "--" + text + "\r\n";
+                    byte[] bytearray = Encoding.UTF8.GetBytes(str);
  
-                logFileStream.Write(bytearray, 0, bytearray.Length );
-                logFileStream.Flush();
-                logFileStream.Close();
+                    logFileStream.Write(bytearray, 0, bytearray.Length );
+                    logFileStream.Flush();
+                    logFileStream.Close();
+                }
             
 
             }

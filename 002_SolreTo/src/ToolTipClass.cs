@@ -10,6 +10,7 @@ namespace SolreTo
             frm_ToolWindow toolwindow = new  frm_ToolWindow();
             toolwindow.toolTipText = toolText;
             toolwindow.ShowDialog();    
+            toolwindow.Dispose();
         }
         
         public static void toolTip(string toolText, int fontSize)
@@ -18,6 +19,7 @@ namespace SolreTo
             toolwindow.toolTipText = toolText;
             toolwindow.fontSize = fontSize;
             toolwindow.ShowDialog();
+            toolwindow.Dispose();
         }
     }
 }

@@ -41,7 +41,7 @@ namespace SolreTo
 
         private void label1_MouseHover(object sender, EventArgs e)
         {
-            this.Cursor = Cursors.Hand;
+            label1.Cursor = Cursors.Hand;
         }
 
         protected override void Dispose(bool disposing)

@@ -14,20 +14,22 @@ namespace ZenbeZa
                 
                 // Credentials are set only when userid or password is non-empty; with both empty
                 // the mail goes out unauthenticated.
-                SmtpClient mailClient = new SmtpClient(server, port);
-                if (userid != "" || password !="")
-                    mailClient.Credentials = new NetworkCredential(userid, password);
-                MailMessage mailMessage = new MailMessage();             
-                mailMessage.From = new MailAddress(from);
-                // A comma-separated list in to is accepted by Add; an empty or malformed address
-                // throws and ends up in the catch.
-                mailMessage.To.Add(to);
+                using (SmtpClient mailClient = new SmtpClient(server, port))
+                using (MailMessage mailMessage = new MailMessage())
+                {
+                    if (userid != "" || password !="")
+                        mailClient.Credentials = new NetworkCredential(userid, password);
+                    mailMessage.From = new MailAddress(from);
+                    // A comma-separated list in to is accepted by Add; an empty or malformed address
+                    // throws and ends up in the catch.
+                    mailMessage.To.Add(to);
 
-                mailMessage.Subject = subject;
-                mailMessage.IsBodyHtml = isHtml;
-                mailMessage.Body = body;
-                mailClient.Send(mailMessage);
-                return true;
+                    mailMessage.Subject = subject;
+                    mailMessage.IsBodyHtml = isHtml;
+                    mailMessage.Body = body;
+                    mailClient.Send(mailMessage);
+                    return true;
+                }
 
             }
             catch (Exception e)
@@ -46,24 +48,26 @@ namespace ZenbeZa
             try
             {
 
-                SmtpClient mailClient = new SmtpClient(server, port);
-                if (userid != "" || password != "")
-                    mailClient.Credentials = new NetworkCredential(userid, password);
-                MailMessage mailMessage = new MailMessage();
-                mailMessage.From = new MailAddress(from);
-                mailMessage.To.Add(to);
-                // Blank or whitespace-only cc and bcc are skipped; a null value throws on Trim and
-                // is caught below as a send failure.
-                if (cc.Trim() != "")
-                mailMessage.CC.Add(new MailAddress(cc));
-                if (bcc.Trim() != "")
-                mailMessage.Bcc.Add(new MailAddress(bcc));
+                using (SmtpClient mailClient = new SmtpClient(server, port))
+                using (MailMessage mailMessage = new MailMessage())
+                {
+                    if (userid != "" || password != "")
+                        mailClient.Credentials = new NetworkCredential(userid, password);
+                    mailMessage.From = new MailAddress(from);
+                    mailMessage.To.Add(to);
+                    // Blank or whitespace-only cc and bcc are skipped; a null value throws on Trim and
+                    // is caught below as a send failure.
+                    if (cc.Trim() != "")
+                    mailMessage.CC.Add(new MailAddress(cc));
+                    if (bcc.Trim() != "")
+                    mailMessage.Bcc.Add(new MailAddress(bcc));
 
-                mailMessage.Subject = subject;
-                mailMessage.IsBodyHtml = isHtml;
-                mailMessage.Body = body;
-                mailClient.Send(mailMessage);
-                return true;
+                    mailMessage.Subject = subject;
+                    mailMessage.IsBodyHtml = isHtml;
+                    mailMessage.Body = body;
+                    mailClient.Send(mailMessage);
+                    return true;
+                }
 
             }
             catch (Exception e)

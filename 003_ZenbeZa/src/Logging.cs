@@ -18,18 +18,15 @@ namespace ZenbeZa
            {
                String filename = GlobalParameters.APPLICATION_PATH + "\\Logs\\" + getLogFileName(logfile) + ".log" ;
                FileInfo info = new FileInfo(filename);
-                   FileStream logfiles = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+               using (FileStream logfiles = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite))
+               {
                    logfiles.Seek(logfiles.Length, SeekOrigin.Begin);
                    String logtext = "[" + getTypeString(type) + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
-                   Char[] lcharArray = logtext.ToCharArray();
-                   Byte[] lbyteArray = new Byte[lcharArray.Length];
-                   for (int i = 0; i < lcharArray.Length; i++)
-                   {
-                       lbyteArray[i] = (Byte)lcharArray[i];
-                   }
-               logfiles.Write(lbyteArray, 0, lbyteArray.Length);
+                   Byte[] lbyteArray = System.Text.Encoding.UTF8.GetBytes(logtext);
+                   logfiles.Write(lbyteArray, 0, lbyteArray.Length);
                    logfiles.Flush();
                    logfiles.Close();
+               }
            }
            catch
            {

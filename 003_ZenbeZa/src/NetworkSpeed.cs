@@ -38,8 +38,8 @@ namespace ZenbeZa
             int n = (int)Math.Log10(val) / 3 * 3;
             char prefix = prefixes[n / 3];
             double v = val / Math.Pow(10, n);
-            myspeed = v * 1000;
-            return string.Format("{0:0.0}{1}{2}", v * 1000, 'K', unit);
+            myspeed = val / 1000;
+            return string.Format("{0:0.0}{1}{2}", myspeed, 'K', unit);
         }
 
         public static double FormatPercentage(double dl, double ul)

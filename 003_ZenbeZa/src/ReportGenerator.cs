@@ -86,7 +86,8 @@ namespace ZenbeZa
             foreach (FileInfo fi in fInfo)
             {
                 
-                if (Convert.ToInt64(fi.Name.ToString()) < Convert.ToInt64(DateTime.Now.Day.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString()))
+                long fileDate;
+                if (Int64.TryParse(Path.GetFileNameWithoutExtension(fi.Name), out fileDate) && fileDate < Convert.ToInt64(DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString()))
                 {
                     MessageBox.Show(fi.Name.ToString());
                 }
@@ -97,8 +98,8 @@ namespace ZenbeZa
         public static String sendSummaryEmail(ulong lastTime)
         {
             readReportFile();
-            DateTime time1 = new DateTime(1970, 1, 1, 0,0,0);
-            time1 = time1.AddMilliseconds(lastTime);
+            DateTime time1 = new DateTime(1970, 1, 1, 0,0,0, DateTimeKind.Utc);
+            time1 = time1.AddMilliseconds(lastTime).ToLocalTime();
             StringBuilder sb = new StringBuilder();
             sb.Append("<html><body>");
             sb.Append("<h3>Summary report for \"" + Service1.FServerName + "\" from " + time1.ToShortDateString() + " " + time1.ToShortTimeString() + " to " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString() + "</h3>");
@@ -213,18 +214,15 @@ namespace ZenbeZa
                     }
                 }
 
-                FileStream logfile = new FileStream(GlobalParameters.APPLICATION_PATH + "\\" + REPORT_LOG_FILE, FileMode.OpenOrCreate, FileAccess.ReadWrite);
-                logfile.Seek(logfile.Length, SeekOrigin.Begin);
-                String logtext = "[" + t + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
-                Char[] lcharArray = logtext.ToCharArray();
-                Byte[] lbyteArray = new Byte[lcharArray.Length];
-                for (int i = 0; i < lcharArray.Length; i++)
+                using (FileStream logfile = new FileStream(GlobalParameters.APPLICATION_PATH + "\\" + REPORT_LOG_FILE, FileMode.OpenOrCreate, FileAccess.ReadWrite))
                 {
-                    lbyteArray[i] = (Byte)lcharArray[i];
+                    logfile.Seek(logfile.Length, SeekOrigin.Begin);
+                    String logtext = "[" + t + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
+                    Byte[] lbyteArray = Encoding.UTF8.GetBytes(logtext);
+                    logfile.Write(lbyteArray, 0, lbyteArray.Length);
+                    logfile.Flush();
+                    logfile.Close();
                 }
-                logfile.Write(lbyteArray, 0, lbyteArray.Length);
-                logfile.Flush();
-                logfile.Close();
             }
             catch (Exception ex)
             {
@@ -255,18 +253,15 @@ namespace ZenbeZa
                     }
                 }
 
-                FileStream logfile = new FileStream(GlobalParameters.APPLICATION_PATH + "\\" + Service1.MAIN__LOG_FILE, FileMode.OpenOrCreate, FileAccess.ReadWrite);
-                logfile.Seek(logfile.Length, SeekOrigin.Begin);
-                String logtext = "[" + t + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
-                Char[] lcharArray = logtext.ToCharArray();
-                Byte[] lbyteArray = new Byte[lcharArray.Length];
-                for (int i = 0; i < lcharArray.Length; i++)
+                using (FileStream logfile = new FileStream(GlobalParameters.APPLICATION_PATH + "\\" + Service1.MAIN__LOG_FILE, FileMode.OpenOrCreate, FileAccess.ReadWrite))
                 {
-                    lbyteArray[i] = (Byte)lcharArray[i];
+                    logfile.Seek(logfile.Length, SeekOrigin.Begin);
+                    String logtext = "[" + t + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
+                    Byte[] lbyteArray = Encoding.UTF8.GetBytes(logtext);
+                    logfile.Write(lbyteArray, 0, lbyteArray.Length);
+                    logfile.Flush();
+                    logfile.Close();
                 }
-                logfile.Write(lbyteArray, 0, lbyteArray.Length);
-                logfile.Flush();
-                logfile.Close();
             }
             catch
             {

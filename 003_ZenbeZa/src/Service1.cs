@@ -425,7 +425,10 @@ namespace ZenbeZa
                     }
                 }
                 getEmailText();
-                EmailSender.sendEmail(Server, UserId, Password, Convert.ToInt32(smtpPort), fromAddr, toAddr, emailSubject+":::"+Subject, emailBody+":::"+Body, true);
+                if (!EmailSender.sendEmail(Server, UserId, Password, Convert.ToInt32(smtpPort), fromAddr, toAddr, emailSubject+":::"+Subject, emailBody+":::"+Body, true))
+                {
+                    return false;
+                }
 
                 writeServiceLog("Mail Sent for " + description + " Successfully At " + DateTime.Now.ToLongTimeString(), LogType.INFO);
                 writeLog("Email Adddress to which the mail has to be sent =" + To, LogType.INFO);
@@ -513,9 +516,8 @@ namespace ZenbeZa
                     writeCPuUsageLog("Cpu Counter Variable Contain =" + CpuUsageNotification.getInstance().cpucnt, LogType.DEBUG);
                     if (CpuUsageNotification.getInstance().incrementCnt((int)cpuDuration))
                     {
-                        if (CpuUsageNotification.isAlreadyNotified == false)
+                        if (CpuUsageNotification.isAlreadyNotified == false && Send_Email(FServerName + " CPU Usage is High", " This System Usage is High Since " + DateTime.Now.ToString(),false))
                         {
-                            Send_Email(FServerName + " CPU Usage is High", " This System Usage is High Since " + DateTime.Now.ToString(),false);
                             ReportGenerator.addSummary(ReportGenerator.CPU, FServerName + " CPU Usage is High", DateTime.Now.ToString());
                             writeCPuUsageLog("CPU USage limit=" + cpuLimit, LogType.DEBUG);
                             writeCPuUsageLog("CPU USage duration=" + cpuDuration, LogType.DEBUG);
@@ -529,9 +531,8 @@ namespace ZenbeZa
                 }
                 else
                 {
-                    if (CpuUsageNotification.CPUBusy == true)
+                    if (CpuUsageNotification.CPUBusy == true && Send_Email(FServerName + " CPU Usage Normal", " This System CPU Usage is Normal Since " + DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString(),false))
                     {
-                        Send_Email(FServerName + " CPU Usage Normal", " This System CPU Usage is Normal Since " + DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString(),false);
                         ReportGenerator.addSummary(ReportGenerator.CPU, FServerName + " CPU Usage is NORMAL", DateTime.Now.ToString());
                         CpuUsageNotification.CPUBusy = false;
                         CpuUsageNotification.isAlreadyNotified = false;
@@ -586,9 +587,8 @@ namespace ZenbeZa
                     writeNetworkUsageLog("Network Counter Variable Contain =" + NetworkUsageNotification.getInstance().networkcnt, LogType.DEBUG);
                     if (NetworkUsageNotification.getInstance().incrementCnt((int)networkDuration))
                     {
-                        if (NetworkUsageNotification.isAlreadyNotified == false)
+                        if (NetworkUsageNotification.isAlreadyNotified == false && Send_Email(FServerName + " Network Usage is High", " This System Network Usage is High Since " + DateTime.Now.ToString(),false))
                         {
-                            Send_Email(FServerName + " Network Usage is High", " This System Network Usage is High Since " + DateTime.Now.ToString(),false);
                             ReportGenerator.addSummary(ReportGenerator.NETWORK, FServerName + " Network Usage is High", DateTime.Now.ToString());
                             writeNetworkUsageLog("Network USage limit=" + networkLimit, LogType.DEBUG);
                             writeNetworkUsageLog("Network USage duration=" + networkDuration, LogType.DEBUG);
@@ -602,9 +602,8 @@ namespace ZenbeZa
                 }
                 else
                 {
-                    if (NetworkUsageNotification.NetworkUBusy == true)
+                    if (NetworkUsageNotification.NetworkUBusy == true && Send_Email(FServerName + " Network Usage is Normal", " This System's Network Usage is Normal Since " + DateTime.Now.ToString(),false))
                     {
-                        Send_Email(FServerName + " Network Usage is Normal", " This System's Network Usage is Normal Since " + DateTime.Now.ToString(),false);
                         ReportGenerator.addSummary(ReportGenerator.NETWORK, FServerName + " Network Usage is NORMAL", DateTime.Now.ToString());
                         NetworkUsageNotification.NetworkUBusy = false;
                         NetworkUsageNotification.isAlreadyNotified = false;
@@ -675,9 +674,8 @@ namespace ZenbeZa
                     writeMemUsageLog("MEMORY Counter Variable Contain =" + MemUsageNotification.getInstance().memcnt, LogType.DEBUG);
                     if (MemUsageNotification.getInstance().incrementCnt((int)memDuration))
                     {
-                        if (MemUsageNotification.isAlreadyNotified == false)
+                        if (MemUsageNotification.isAlreadyNotified == false && Send_Email(FServerName + " Memory Usage is High", " This System Memory Usage is High Since " + DateTime.Now.ToString(),false))
                         {
-                            Send_Email(FServerName + " Memory Usage is High", " This System Memory Usage is High Since " + DateTime.Now.ToString(),false);
                             ReportGenerator.addSummary(ReportGenerator.MEMORY, FServerName + " Memory Usage is HIGH", DateTime.Now.ToString());
                             writeMemUsageLog("Email Sent SUccessfully", LogType.INFO);
                             MemUsageNotification.getInstance().resetValue();
@@ -689,9 +687,8 @@ namespace ZenbeZa
                 }
                 else
                 {
-                    if (MemUsageNotification.MEMORYBusy == true)
+                    if (MemUsageNotification.MEMORYBusy == true && Send_Email(FServerName + "'s  Memory Usage is Normal", " System Memory Usage is Normal Since " + DateTime.Now.ToString(),false))
                     {
-                        Send_Email(FServerName + "'s  Memory Usage is Normal", " System Memory Usage is Normal Since " + DateTime.Now.ToString(),false);
                         ReportGenerator.addSummary(ReportGenerator.MEMORY, FServerName + " Memory Usage is Normal", DateTime.Now.ToString());
                         MemUsageNotification.MEMORYBusy = false;
                         writeMemUsageLog("Sent Mail For Memory In Normal State", LogType.INFO);
@@ -702,7 +699,7 @@ namespace ZenbeZa
             }
             catch (Exception ex)
             {
-                writeCPuUsageLog(ex.ToString(), LogType.ERROR);
+                writeMemUsageLog(ex.ToString(), LogType.ERROR);
             }
         }
         public void memoryUsage()
@@ -815,7 +812,16 @@ namespace ZenbeZa
                     disk = MyDisk["Caption"].ToString();
                     if (MyDisk["DriveType"].ToString() == "3")
                     {
-                        drive = this.dsDiskData.Tables[0].Rows[diskDataCounter][0].ToString();
+                        // The settings row of this drive, wherever the file lists it.
+                        drive = "";
+                        foreach (DataRow row in this.dsDiskData.Tables[0].Rows)
+                        {
+                            if (row[0].ToString() == disk)
+                            {
+                                drive = disk;
+                                diskDataCounter = this.dsDiskData.Tables[0].Rows.IndexOf(row);
+                            }
+                        }
 
                         if (drive == MyDisk["Caption"].ToString())
                         {
@@ -838,10 +844,12 @@ namespace ZenbeZa
                                 if (!DiskUsageNotification.getInstance().isDriveAlreadyNotified(disk))
                                 {
                                     writeDiskLog("Free Space In " + disk + Convert.ToString(freeSpace / 1024 / 1024), LogType.INFO);
-                                    Send_Email("Limit Exceeded for Drive " + disk + " On " + FServerName, MyDisk["Caption"].ToString() + " Drive Has Exceeded Its Limits On " + DateTime.Now.ToString(),false);
-                                    ReportGenerator.addSummary(ReportGenerator.DISK, "Drive " + disk + " Limits Exceeded On " + FServerName, DateTime.Now.ToString());
-                                    writeDiskLog("Email Sent for " + disk, LogType.INFO);
-                                    DiskUsageNotification.getInstance().changeDriveNotificatinStatus(disk, true);
+                                    if (Send_Email("Limit Exceeded for Drive " + disk + " On " + FServerName, MyDisk["Caption"].ToString() + " Drive Has Exceeded Its Limits On " + DateTime.Now.ToString(),false))
+                                    {
+                                        ReportGenerator.addSummary(ReportGenerator.DISK, "Drive " + disk + " Limits Exceeded On " + FServerName, DateTime.Now.ToString());
+                                        writeDiskLog("Email Sent for " + disk, LogType.INFO);
+                                        DiskUsageNotification.getInstance().changeDriveNotificatinStatus(disk, true);
+                                    }
                                 }
                             }
                             else
@@ -917,23 +925,19 @@ namespace ZenbeZa
                     }
                 }
 
-                System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + MAIN__LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
-                file.Seek(file.Length, System.IO.SeekOrigin.Begin);
-
-                string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
-                System.Char[] charData = logText.ToCharArray();
-                byte[] baLogText = new byte[charData.Length];
-                for (int i = 0; i < charData.Length; i++)
+                using (System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + MAIN__LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite))
                 {
-                    baLogText[i] = (byte)charData[i];
+                    file.Seek(file.Length, System.IO.SeekOrigin.Begin);
+
+                    string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
+                    byte[] baLogText = Encoding.UTF8.GetBytes(logText);
+                    file.Write(baLogText, 0, baLogText.Length);
+                    file.Flush();
+                    file.Close();
                 }
-                file.Write(baLogText, 0, baLogText.Length);
-                file.Flush();
-                file.Close();
             }
-            catch (Exception ex)
+            catch
             {
-                writeLog(ex.ToString(), LogType.ERROR);
             }
 
 
@@ -967,19 +971,16 @@ namespace ZenbeZa
                     }
                 }
 
-                System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + MEMORY_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
-                file.Seek(file.Length, System.IO.SeekOrigin.Begin);
-
-                string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
-                System.Char[] charData = logText.ToCharArray();
-                byte[] baLogText = new byte[charData.Length];
-                for (int i = 0; i < charData.Length; i++)
+                using (System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + MEMORY_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite))
                 {
-                    baLogText[i] = (byte)charData[i];
+                    file.Seek(file.Length, System.IO.SeekOrigin.Begin);
+
+                    string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
+                    byte[] baLogText = Encoding.UTF8.GetBytes(logText);
+                    file.Write(baLogText, 0, baLogText.Length);
+                    file.Flush();
+                    file.Close();
                 }
-                file.Write(baLogText, 0, baLogText.Length);
-                file.Flush();
-                file.Close();
             }
             catch (Exception ex)
             {
@@ -1017,19 +1018,16 @@ namespace ZenbeZa
                     }
                 }
 
-                System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + CPU_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
-                file.Seek(file.Length, System.IO.SeekOrigin.Begin);
-
-                string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
-                System.Char[] charData = logText.ToCharArray();
-                byte[] baLogText = new byte[charData.Length];
-                for (int i = 0; i < charData.Length; i++)
+                using (System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + CPU_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite))
                 {
-                    baLogText[i] = (byte)charData[i];
+                    file.Seek(file.Length, System.IO.SeekOrigin.Begin);
+
+                    string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
+                    byte[] baLogText = Encoding.UTF8.GetBytes(logText);
+                    file.Write(baLogText, 0, baLogText.Length);
+                    file.Flush();
+                    file.Close();
                 }
-                file.Write(baLogText, 0, baLogText.Length);
-                file.Flush();
-                file.Close();
             }
             catch (Exception ex)
             {
@@ -1067,19 +1065,16 @@ namespace ZenbeZa
                     }
                 }
 
-                System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + NETWORK_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
-                file.Seek(file.Length, System.IO.SeekOrigin.Begin);
-
-                string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
-                System.Char[] charData = logText.ToCharArray();
-                byte[] baLogText = new byte[charData.Length];
-                for (int i = 0; i < charData.Length; i++)
+                using (System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + NETWORK_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite))
                 {
-                    baLogText[i] = (byte)charData[i];
+                    file.Seek(file.Length, System.IO.SeekOrigin.Begin);
+
+                    string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
+                    byte[] baLogText = Encoding.UTF8.GetBytes(logText);
+                    file.Write(baLogText, 0, baLogText.Length);
+                    file.Flush();
+                    file.Close();
                 }
-                file.Write(baLogText, 0, baLogText.Length);
-                file.Flush();
-                file.Close();
             }
             catch (Exception ex)
             {
@@ -1117,19 +1112,16 @@ namespace ZenbeZa
                     }
                 }
 
-                System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + CURRENTMEM_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
-                file.Seek(file.Length, System.IO.SeekOrigin.Begin);
-
-                string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
-                System.Char[] charData = logText.ToCharArray();
-                byte[] baLogText = new byte[charData.Length];
-                for (int i = 0; i < charData.Length; i++)
+                using (System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + CURRENTMEM_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite))
                 {
-                    baLogText[i] = (byte)charData[i];
+                    file.Seek(file.Length, System.IO.SeekOrigin.Begin);
+
+                    string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
+                    byte[] baLogText = Encoding.UTF8.GetBytes(logText);
+                    file.Write(baLogText, 0, baLogText.Length);
+                    file.Flush();
+                    file.Close();
                 }
-                file.Write(baLogText, 0, baLogText.Length);
-                file.Flush();
-                file.Close();
             }
             catch (Exception ex)
             {
@@ -1168,19 +1160,16 @@ namespace ZenbeZa
                     }
                 }
 
-                System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + DISK_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
-                file.Seek(file.Length, System.IO.SeekOrigin.Begin);
-
-                string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
-                System.Char[] charData = logText.ToCharArray();
-                byte[] baLogText = new byte[charData.Length];
-                for (int i = 0; i < charData.Length; i++)
+                using (System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + DISK_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite))
                 {
-                    baLogText[i] = (byte)charData[i];
+                    file.Seek(file.Length, System.IO.SeekOrigin.Begin);
+
+                    string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
+                    byte[] baLogText = Encoding.UTF8.GetBytes(logText);
+                    file.Write(baLogText, 0, baLogText.Length);
+                    file.Flush();
+                    file.Close();
                 }
-                file.Write(baLogText, 0, baLogText.Length);
-                file.Flush();
-                file.Close();
             }
             catch (Exception ex)
             {
@@ -1217,19 +1206,16 @@ namespace ZenbeZa
                     }
                 }
 
-                System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + SERVICE_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
-                file.Seek(file.Length, System.IO.SeekOrigin.Begin);
-
-                string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
-                System.Char[] charData = logText.ToCharArray();
-                byte[] baLogText = new byte[charData.Length];
-                for (int i = 0; i < charData.Length; i++)
+                using (System.IO.FileStream file = new System.IO.FileStream(GlobalParameters.APPLICATION_PATH + @"\" + SERVICE_LOG_FILE, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite))
                 {
-                    baLogText[i] = (byte)charData[i];
+                    file.Seek(file.Length, System.IO.SeekOrigin.Begin);
+
+                    string logText = "[" + typeMSG + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
+                    byte[] baLogText = Encoding.UTF8.GetBytes(logText);
+                    file.Write(baLogText, 0, baLogText.Length);
+                    file.Flush();
+                    file.Close();
                 }
-                file.Write(baLogText, 0, baLogText.Length);
-                file.Flush();
-                file.Close();
             }
             catch (Exception ex)
             {
@@ -1616,7 +1602,9 @@ namespace ZenbeZa
                     {
                         writeLog("Unable to write the service version number in registry" + exp.ToString(), LogType.ERROR);
                     }
+                    localKey.Close();
                 }
+                rk.Close();
             }
             catch (Exception exp)
             {
@@ -1660,7 +1648,9 @@ namespace ZenbeZa
                     {
                         writeLog("Unable to write the service version number in registry" + exp.ToString(), LogType.ERROR);
                     }
+                    localKey.Close();
                 }
+                rk.Close();
             }
         }
 
@@ -1826,7 +1816,7 @@ namespace ZenbeZa
                         serialNO = sLine.Substring(9);
                     }
                 }
-                Uri infoURI = new Uri(UPDATE_INFO_URL + "s=" + serialNO + "&c=" + companyName + "&b=" + build + "&v=" + version + "&u=" + updateSts + "&t=" + trialmode+"&pc=M");
+                Uri infoURI = new Uri(UPDATE_INFO_URL + "s=" + Uri.EscapeDataString(serialNO) + "&c=" + Uri.EscapeDataString(companyName) + "&b=" + build + "&v=" + Uri.EscapeDataString(version) + "&u=" + updateSts + "&t=" + trialmode+"&pc=M");
                 HttpWebRequest infoURIReq = (HttpWebRequest)WebRequest.Create(infoURI);
                 WebResponse resp = infoURIReq.GetResponse();
                 resp.Close();
@@ -1869,6 +1859,7 @@ namespace ZenbeZa
             catch (Exception ex)
             {
                 writeNetworkUsageLog(ex.ToString(), LogType.ERROR);
+                isNetworkUsageTimerRunning = false;
             }
         }
 

@@ -100,6 +100,11 @@ namespace WindowsServerMonitor.Tests
             Assert.Equal(600000, cpu.Interval);
             Assert.Contains("Service Started", log("Servicelog.txt"));
             Assert.True(File.Exists(Path.Combine(folder, "Config", "EnableDisable.xml")));
+
+            // Without its Logs folder the service goes on; its log lines are lost.
+            Directory.Delete(Path.Combine(folder, "Logs"), true);
+            Reflect.raise(svc, "tm_starter_Elapsed");
+            Assert.False(Directory.Exists(Path.Combine(folder, "Logs")));
             Machine.deleteKey("SOFTWARE\\SolreTo");
         }
 
@@ -121,6 +126,17 @@ namespace WindowsServerMonitor.Tests
 
             Reflect.call(svc, "CpuUsageCounter", 0f);
             Assert.Contains(subjects(), s => s.Contains("CPU Usage Normal"));
+
+            // An alert the mail server could not take goes out on the next tick.
+            ((TextBox)Reflect.field(form, "txt_port")).Text = "1";
+            Reflect.raise(form, "button3_Click");
+            for (int i = 0; i < 6; i++)
+            {
+                Reflect.call(svc, "CpuUsageCounter", 50f);
+            }
+            saveAccountSettings(false, false, "7");
+            Reflect.call(svc, "CpuUsageCounter", 50f);
+            Assert.Equal(2, subjects().Count(s => s.Contains("CPU Usage is High")));
         }
 
         [Fact]
@@ -150,6 +166,9 @@ namespace WindowsServerMonitor.Tests
             Reflect.call(svc, "getNetworkSpeed");
             Reflect.raise(svc, "tm_NetworkUsage_Elapsed");
             Assert.Contains("Download Speed", log("Networklog.txt"));
+            // On a gigabit link 50 KB/s each way is 800 of 1,000,000 kbit/s.
+            service::ZenbeZa.NetworkSpeed.FormatSpeed(1000000000, "bps");
+            Assert.Equal(0.08, service::ZenbeZa.NetworkSpeed.FormatPercentage(50, 50), 3);
             for (int i = 0; i < 6; i++)
             {
                 Reflect.call(svc, "NetworkUsageCounter", 50.0);
@@ -198,6 +217,8 @@ namespace WindowsServerMonitor.Tests
             Assert.Contains("testserver CPU Usage is High", body);
             Assert.Contains("<h4><u>Memory</u></h4><br>No abnormal activity", body);
             Assert.NotNull(Machine.value("SOFTWARE\\SolreTo", "lastReportSent"));
+            // The report files are listed beside summary.xml.
+            new service::ZenbeZa.ReportGenerator().getReportFiles();
             Machine.deleteKey("SOFTWARE\\SolreTo");
         }
 
@@ -243,11 +264,14 @@ namespace WindowsServerMonitor.Tests
         [Fact]
         public void fixed_drive_under_its_free_space_limit_mails_then_normal()
         {
+            string gone = Machine.mountDrive(100);
             string drive = Machine.mountDrive(3000);
             try
             {
                 Reflect.call(form, "loadDrives");
                 form.getDiskUsageDefaultSettings();
+                // A drive the settings list before this one is gone.
+                Machine.unmountDrive(gone);
                 Reflect.call(svc, "readDiskData");
                 // The free edition's limit is 2048 MB free: fill the 3 GB drive past it.
                 Machine.run("fallocate", "-l 1500M " + drive + "/fill");

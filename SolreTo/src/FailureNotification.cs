@@ -7,26 +7,26 @@ namespace SolreTo
     /// Tracks, per service name, whether a failure notice was already sent, so each failure is
     /// announced only once.
     /// </summary>
-    class FailureNotification1
+    class FailureNotification
     {
-        private static FailureNotification1 singleton;
+        private static FailureNotification singleton;
 
         private Hashtable services;
 
         /// <summary>
         /// Created on the first call and shared afterwards.
         /// </summary>
-        public static FailureNotification1 getInstance()
+        public static FailureNotification getInstance()
         {
             if (singleton == null)
             {
-                singleton = new FailureNotification1();
+                singleton = new FailureNotification();
             }
             
             return singleton;
         }
 
-        private FailureNotification1()
+        private FailureNotification()
         {
             services = new Hashtable();
         }

@@ -23,8 +23,7 @@ namespace SolreTo
         private System.Windows.Forms.ToolStripMenuItem startToolStrip_MenuItem;
         private System.Windows.Forms.ToolStripMenuItem stopToolStrip_MenuItem;
         /// <summary>
-        /// A Windows Forms timer raises Tick on the UI thread. The handler can update labels and
-        /// progress bars directly, but any slow work inside it freezes the window for that long.
+        /// Declared only: the form creates and starts no CPU timer.
         /// </summary>
         private System.Windows.Forms.Timer cpuTimer;
         private System.Windows.Forms.TextBox txt_To;
@@ -164,7 +163,7 @@ namespace SolreTo
         private System.Windows.Forms.Label label67;
         private System.Windows.Forms.ToolTip toolTip1;
         /// <summary>
-        /// These licence labels are public so other classes can set their text. Touching a control
+        /// These licence labels are public, though only this form sets their text. Touching a control
         /// from a thread other than the one that created it raises InvalidOperationException under
         /// the debugger, so callers must marshal with Invoke.
         /// </summary>
@@ -275,8 +274,7 @@ namespace SolreTo
         protected System.Diagnostics.PerformanceCounter cpuCounter;
         protected System.Diagnostics.PerformanceCounter ramCounter;
         /// <summary>
-        /// A long holds values past int.MaxValue (2,147,483,647). A machine with more than 2 GB
-        /// passes that value when memory is counted in bytes.
+        /// Memory figures in MB: the total physical memory, and what is available and used.
         /// </summary>
         public long totmemory;
         public long avamemory;
@@ -295,8 +293,8 @@ namespace SolreTo
             {
                 components.Dispose();
             }
-            // This runs on both paths, because the base Form releases the window handle and
-            // disposes child controls even when disposing is false.
+            // This runs on both paths: the base Form releases the window handle, and disposes the
+            // child controls when disposing is true.
             base.Dispose(disposing);
         }        
 
@@ -500,7 +498,7 @@ namespace SolreTo
             this.ntfy_sysIcon.Icon = System.Drawing.SystemIcons.Application;
             this.ntfy_sysIcon.Text = "Windows Server Monitor";
             this.ntfy_sysIcon.Visible = true;
-            this.ntfy_sysIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseDoubleClick);
+            this.ntfy_sysIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.ntfy_sysIcon_MouseDoubleClick);
             // 
             // cm_systray
             // 
@@ -2165,9 +2163,9 @@ namespace SolreTo
             this.Name = "ConfigForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Windows Server Monitor";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.Resize += new System.EventHandler(this.Form1_Resize);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfigForm_FormClosing);
+            this.Load += new System.EventHandler(this.ConfigForm_Load);
+            this.Resize += new System.EventHandler(this.ConfigForm_Resize);
             this.cm_systray.ResumeLayout(false);
             this.cm_listView.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pic_services)).EndInit();

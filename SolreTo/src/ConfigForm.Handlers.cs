@@ -49,9 +49,9 @@ namespace SolreTo
         /// order service, CPU, memory, disk, network. If the file is absent, the boxes keep their
         /// current state. Each value must read "True" or "False", or Convert.ToBoolean throws
         /// FormatException. Changing a box can raise its CheckedChanged handler, which calls
-        /// isEnableorDisable.
+        /// saveEnableDisable.
         /// </summary>
-        private void checkStatusChange()
+        private void loadEnableDisable()
         {
             if (System.IO.File.Exists(ENABLEDISABLE_FILE))
             {
@@ -75,22 +75,22 @@ namespace SolreTo
 
         }
         /// <summary>
-        /// Every monitoring checkbox handler funnels into isEnableorDisable, so the on/off logic
+        /// Every monitoring checkbox handler funnels into saveEnableDisable, so the on/off logic
         /// lives in one place.
         /// </summary>
         private void chkMemory_CheckedChanged(object sender, EventArgs e)
         {
-            isEnableorDisable();
+            saveEnableDisable();
         }
 
         private void chkDisk_CheckedChanged(object sender, EventArgs e)
         {
-            isEnableorDisable();
+            saveEnableDisable();
         }
 
         private void chkCpu_CheckedChanged(object sender, EventArgs e)
         {
-            isEnableorDisable();
+            saveEnableDisable();
         }
 
         private void helpEmailNotf_Click(object sender, EventArgs e)
@@ -199,31 +199,30 @@ namespace SolreTo
             // Both keys open for reading only. If the SolreTo key is missing, VersionManager keeps
             // its current values.
             RegistryKey software = Registry.LocalMachine.OpenSubKey("SOFTWARE");
-            RegistryKey k = software.OpenSubKey("SolreTo");
+            RegistryKey solreTo = software.OpenSubKey("SolreTo");
             software.Close();
-            if(k != null)
+            if(solreTo != null)
             {
                 // "2.0" and "112" apply only when the key exists but the value is absent.
-                VersionManager.version = k.GetValue("version", "2.0").ToString();
-                string build = k.GetValue("built", "112").ToString();
+                VersionManager.version = solreTo.GetValue("version", "2.0").ToString();
+                string build = solreTo.GetValue("built", "112").ToString();
                 // A non-numeric "built" value makes Convert.ToInt32 throw FormatException.
                 VersionManager.builtNumber= Convert.ToInt32(build);
-                k.Close();
+                solreTo.Close();
 
             }
            
 
-            // With the defaults, the title reads "Windows Server Monitor - Version 2.0, Built 112
-            // " followed by the trial or licence message.
-            string title ="Windows Server Monitor - Version "+VersionManager.version+", Built "+VersionManager.builtNumber+" "+ Messages.titleBarMessage;
-            this.Text = title;
+            // The title reads "Windows Server Monitor - Version <version>, Built <built> " followed
+            // by the trial or licence message.
+            this.Text ="Windows Server Monitor - Version "+VersionManager.version+", Built "+VersionManager.builtNumber+" "+ Messages.titleBarMessage;
         }
 
         /// <summary>
-        /// Overwrites the services file with three default services, then reloads the list from
-        /// that file so the UI matches what was written.
+        /// Overwrites the services file with three default services, then reloads the saved list
+        /// from that file.
         /// </summary>
-        public void getServiecDefaultSettings()
+        public void saveServiceDefaultSettings()
         {
             DataSet ds = new DataSet();
             DataTable dt = new DataTable();
@@ -246,9 +245,9 @@ namespace SolreTo
         }
         
        /// <summary>
-        /// to save the CPU Usage Settings
+        /// Writes the default CPU settings: limit 50, duration 3.
         /// </summary>
-        public void getCPUUsgeDefaultSettings()
+        public void saveCPUUsageDefaultSettings()
         {
             try
             {
@@ -278,9 +277,9 @@ namespace SolreTo
         }
 
         /// <summary>
-        /// to save the Network Usage Settings
+        /// Writes the default network settings: limit 50, duration 3.
         /// </summary>
-        public void getNetworkUsgeDefaultSettings()
+        public void saveNetworkUsageDefaultSettings()
         {
             try
             {
@@ -307,7 +306,7 @@ namespace SolreTo
         /// The default memory limit is half of totmemory, rounded down to a multiple of 10. The
         /// duration is 3, as for CPU.
         /// </summary>
-        public   void getMemoryUsageDefaultSettings()
+        public void saveMemoryUsageDefaultSettings()
         {
             try
             {
@@ -319,11 +318,10 @@ namespace SolreTo
                 // that to 204, and 204 * 10 = 2040.
                 double d = Convert.ToDouble(totmemory)/2/10;
                 int i = (int) d;
-                long l = 0;
-                l = Convert.ToInt64(i*10);
+                long memoryLimit = i*10;
 
                 dt.Rows.Add();
-                dt.Rows[0][0] = l;
+                dt.Rows[0][0] = memoryLimit;
                 dt.Rows[0][1] = (Convert.ToDecimal(1) * 60 / 20);
                 // Must stay before dt.WriteXml, which needs the name the DataSet assigns.
                 ds.Tables.Add(dt);
@@ -341,7 +339,7 @@ namespace SolreTo
         /// Resets every drive's limit to 500 in the disks list itself, then writes one row per
         /// drive. With no drives, an empty table is written.
         /// </summary>
-        public void getDiskUsageDefaultSettings()
+        public void saveDiskUsageDefaultSettings()
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("Drive");
@@ -353,7 +351,7 @@ namespace SolreTo
             for (int i = 0; i < disks.Count; i++)
             {
                 DiskBean drive = (DiskBean)disks[i];
-                drive.setDriveLimit(Convert.ToInt64("500"));
+                drive.setDriveLimit(500);
             }
 
             for (int i = 0; i < disks.Count; i++)
@@ -537,7 +535,7 @@ namespace SolreTo
 
         private void chkNetwork_CheckedChanged(object sender, EventArgs e)
         {
-            isEnableorDisable();
+            saveEnableDisable();
         }
 
         private void label69_Click(object sender, EventArgs e)
@@ -815,8 +813,8 @@ namespace SolreTo
                 // then sent as an empty string.
                 if (!(txt_UId.Text.Equals("")) || !(txt_Pass.Text.Equals("")))
                 {
-                    message.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendusername", "" + txt_UId.Text);
-                    message.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendpassword", "" + txt_Pass.Text);
+                    message.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendusername", txt_UId.Text);
+                    message.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendpassword", txt_Pass.Text);
                 }
 
                 // The port text is passed unchecked. A non-numeric port shows up only as a failed
@@ -899,7 +897,7 @@ namespace SolreTo
 
         private void chkService_CheckedChanged_1(object sender, EventArgs e)
         {
-            isEnableorDisable();
+            saveEnableDisable();
         }
 
         private void helpTextMessage_Click(object sender, EventArgs e)

@@ -58,7 +58,7 @@ namespace SolreTo
             base.OnLoad(e);
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void ConfigForm_Load(object sender, EventArgs e)
         {
             fillDataForAboutTab();
             generateTitle();
@@ -68,7 +68,7 @@ namespace SolreTo
             checkLogFolder();
             checkReportsFolder();
             checkMonitoringSettingsFile();
-            checkStatusChange();
+            loadEnableDisable();
             // loadDrives must fill disks before getDriveDiskInfo reads it. getTotalMemory must set
             // totmemory before loadmemUsageFile uses it in trial mode.
             loadDrives();
@@ -79,11 +79,11 @@ namespace SolreTo
             if (!registryExists())
             {
                 createRegistryEntries();
-                getServiecDefaultSettings();
-                getDiskUsageDefaultSettings();
-                getCPUUsgeDefaultSettings();
-                getMemoryUsageDefaultSettings();
-                getNetworkUsgeDefaultSettings();
+                saveServiceDefaultSettings();
+                saveDiskUsageDefaultSettings();
+                saveCPUUsageDefaultSettings();
+                saveMemoryUsageDefaultSettings();
+                saveNetworkUsageDefaultSettings();
             }
             // If the monitoring service is not installed, install it and start it. If it is, start it
             if (!isServiceCreated(SERVICE_NAME))
@@ -203,10 +203,10 @@ namespace SolreTo
         {
             // Opening HKLM\SOFTWARE for writing needs administrator rights; without them this call
             // throws.
-            RegistryKey system = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
-            RegistryKey software = system.OpenSubKey("SolreTo");
+            RegistryKey software = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
+            RegistryKey solreTo = software.OpenSubKey("SolreTo");
 
-            if (software == null)
+            if (solreTo == null)
             {
                 return false;
             }
@@ -217,17 +217,17 @@ namespace SolreTo
         {
             try
             {
-                RegistryKey system = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
-                RegistryKey software = system.CreateSubKey("SolreTo");
-                software.SetValue("Path", Environment.CurrentDirectory);
+                RegistryKey software = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
+                RegistryKey solreTo = software.CreateSubKey("SolreTo");
+                solreTo.SetValue("Path", Environment.CurrentDirectory);
                 // This is milliseconds since the Unix epoch in UTC, rounded and kept as a decimal
                 // string. For example, 1,500,000,000 seconds after the epoch gives
                 // "1500000000000".
-                software.SetValue("id", Convert.ToUInt64(Math.Round(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalMilliseconds)).ToString());
-                software.SetValue("version", VersionManager.version);
-                software.SetValue("built", VersionManager.builtNumber.ToString());
+                solreTo.SetValue("id", Convert.ToUInt64(Math.Round(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalMilliseconds)).ToString());
+                solreTo.SetValue("version", VersionManager.version);
+                solreTo.SetValue("built", VersionManager.builtNumber.ToString());
                 // Closing writes the key out at once: the service reads Path as soon as it starts.
-                software.Close();
+                solreTo.Close();
             }
             catch (Exception ex)
             {
@@ -239,16 +239,17 @@ namespace SolreTo
         {
             try
             {
-                // The services field keeps this array for the start and stop handlers.
+                // The services field keeps this array; the start and stop handlers look services up
+                // by name.
                 services = ServiceController.GetServices();
                 lst_Services.Items.Clear(); // clear the list to populate it again
 
                 foreach (ServiceController s in services)
                 {
                     ListViewItem li1;
-                    li1 = new ListViewItem(s.DisplayName.ToString());
+                    li1 = new ListViewItem(s.DisplayName);
                     li1.SubItems.Add(s.Status.ToString());
-                    li1.SubItems.Add(s.ServiceName.ToString());
+                    li1.SubItems.Add(s.ServiceName);
                     lst_Services.Items.Add(li1);
                 }
 
@@ -317,7 +318,7 @@ namespace SolreTo
 
         /*  ============================== Notification Events ==============================  */
 
-        private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void ntfy_sysIcon_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             try
             {
@@ -354,7 +355,7 @@ namespace SolreTo
             Application.Exit();
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void ConfigForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -372,7 +373,7 @@ namespace SolreTo
             }
         }
 
-        private void Form1_Resize(object sender, EventArgs e)
+        private void ConfigForm_Resize(object sender, EventArgs e)
         {
             try
             {
@@ -681,7 +682,7 @@ namespace SolreTo
                 // The saved value is the duration in minutes turned into seconds and divided by
                 // 20, the CPU check interval that checkMonitoringSettingsFile writes. For example,
                 // 10 minutes is saved as 600 / 20 = 30.
-                dtCpu.Rows[0][1] = Convert.ToDecimal(txt_CPUDuration.Value) * 60 / 20;
+                dtCpu.Rows[0][1] = txt_CPUDuration.Value * 60 / 20;
                 dsCpu.Tables.Add(dtCpu);
                 dtCpu.WriteXml(cpuFileName);
                 reloadCpuUsageFile();
@@ -708,7 +709,7 @@ namespace SolreTo
                 dtMemory.Rows[0][0] = txt_MemoryLimit.Value;
                 // This uses the same conversion as the CPU duration, with the 20-second memory
                 // interval, so 10 minutes is saved as 30.
-                dtMemory.Rows[0][1] = Convert.ToDecimal(txt_MemoryDuration.Value) * 60 / 20;
+                dtMemory.Rows[0][1] = txt_MemoryDuration.Value * 60 / 20;
                 dsMemory.Tables.Add(dtMemory);
                 dtMemory.WriteXml(memFileName);
                 reloadmemUsageFile();
@@ -726,8 +727,8 @@ namespace SolreTo
             {
                 // Equal Minimum and Maximum pin the controls so trial values cannot be changed.
                 // Returning here also skips any saved file.
-                txt_CpuLimit.Value = Convert.ToDecimal(100);
-                txt_CPUDuration.Value = Convert.ToDecimal(10);
+                txt_CpuLimit.Value = 100;
+                txt_CPUDuration.Value = 10;
                 txt_CpuLimit.Maximum = 100;
                 txt_CPUDuration.Maximum = 10;
                 txt_CpuLimit.Minimum = 100;
@@ -748,8 +749,8 @@ namespace SolreTo
         {
             if (VersionManager.isTrialMode)
             {
-                txt_NetworkLimit.Value = Convert.ToDecimal(100);
-                txt_NetworkDuration.Value = Convert.ToDecimal(10);
+                txt_NetworkLimit.Value = 100;
+                txt_NetworkDuration.Value = 10;
                 txt_NetworkLimit.Maximum = 100;
                 txt_NetworkDuration.Maximum = 10;
                 txt_NetworkLimit.Minimum = 100;
@@ -771,11 +772,11 @@ namespace SolreTo
         {
             if (VersionManager.isTrialMode)
             {
-                txt_MemoryLimit.Value = Convert.ToDecimal(totmemory);
-                txt_MemoryDuration.Value = Convert.ToDecimal(1);
-                txt_MemoryLimit.Maximum = (Decimal)totmemory;
+                txt_MemoryLimit.Value = totmemory;
+                txt_MemoryDuration.Value = 1;
+                txt_MemoryLimit.Maximum = totmemory;
                 txt_MemoryDuration.Maximum = 10;
-                txt_MemoryLimit.Minimum = (Decimal)totmemory;
+                txt_MemoryLimit.Minimum = totmemory;
                 txt_MemoryDuration.Minimum = 10;
                 return;
             }
@@ -836,23 +837,23 @@ namespace SolreTo
             DataTable dtDriveLimit = getDriveLimitFromFile();
             long limit = 0;
 
-            foreach (ManagementObject moProperty in moCollection)
+            foreach (ManagementObject logicalDisk in moCollection)
             {
 
                 // DriveType 3 is a local fixed disk in Win32_LogicalDisk, so removable, network
                 // and optical drives are left out.
-                if (Convert.ToString(moProperty["DriveType"]) == "3")
+                if (Convert.ToString(logicalDisk["DriveType"]) == "3")
                 {
-                    limit = getDriveLimit(moProperty["Caption"].ToString(), dtDriveLimit);
+                    limit = getDriveLimit(logicalDisk["Caption"].ToString(), dtDriveLimit);
                     DiskBean diskBean = new DiskBean();
-                    diskBean.setCaption(moProperty["Caption"].ToString());
-                    diskBean.setVolumeName(moProperty["VolumeName"].ToString());
+                    diskBean.setCaption(logicalDisk["Caption"].ToString());
+                    diskBean.setVolumeName(logicalDisk["VolumeName"].ToString());
                     // Bytes are converted to MB by integer division. For example, 500,107,862,016
                     // bytes gives 476,940 MB.
-                    diskBean.setFreeSpace(Convert.ToInt64(Convert.ToInt64(moProperty["Freespace"].ToString()) / 1024 / 1024));
-                    diskBean.setTotalSpace(Convert.ToInt64(Convert.ToInt64(moProperty["Size"].ToString()) / 1024 / 1024));
-                    diskBean.setUsedSpace(Convert.ToInt64(Convert.ToInt64(moProperty["Size"].ToString()) / 1024 / 1024)
-                        - Convert.ToInt64(Convert.ToInt64(moProperty["FreeSpace"].ToString()) / 1024 / 1024));
+                    diskBean.setFreeSpace(Convert.ToInt64(logicalDisk["Freespace"].ToString()) / 1024 / 1024);
+                    diskBean.setTotalSpace(Convert.ToInt64(logicalDisk["Size"].ToString()) / 1024 / 1024);
+                    diskBean.setUsedSpace(Convert.ToInt64(logicalDisk["Size"].ToString()) / 1024 / 1024
+                        - Convert.ToInt64(logicalDisk["FreeSpace"].ToString()) / 1024 / 1024);
                     diskBean.setDriveLimit(limit);
                     disks.Add(diskBean);
                 }
@@ -903,23 +904,22 @@ namespace SolreTo
                 ListViewItem li;
                 // With no fixed disk in disks, this throws and the catch below shows the error.
                 // Otherwise the first drive is preselected in the combo box.
-                DiskBean db = (DiskBean)disks[0];
-                cmb_Drives.Text = db.getCaption();
-                getLimitList();
+                DiskBean firstDrive = (DiskBean)disks[0];
+                cmb_Drives.Text = firstDrive.getCaption();
+                showDriveLimit();
                 for (int i = 0; i < disks.Count; i++)
                 {
-                    DiskBean db1 = (DiskBean)disks[i];
-                    li = new ListViewItem();
-                    cmb_Drives.Items.Add(db1.getCaption());
-                    li = new ListViewItem(db1.getCaption());
+                    DiskBean drive = (DiskBean)disks[i];
+                    cmb_Drives.Items.Add(drive.getCaption());
+                    li = new ListViewItem(drive.getCaption());
                     // Values are converted from MB to GB. Under 1 GB the MB figure is shown
                     // instead, so 512 MB stays "512 MB" while 476,940 MB shows as 465.76 GB.
-                    double usedSpace = Convert.ToDouble(db1.getTotalSpace() - Convert.ToDouble(db1.getFreeSpace())) / 1024;
-                    double freeSpace = Convert.ToDouble(db1.getFreeSpace().ToString()) / 1024;
-                    double totalSpace = Convert.ToDouble(db1.getTotalSpace().ToString()) / 1024;
+                    double usedSpace = (drive.getTotalSpace() - Convert.ToDouble(drive.getFreeSpace())) / 1024;
+                    double freeSpace = Convert.ToDouble(drive.getFreeSpace()) / 1024;
+                    double totalSpace = Convert.ToDouble(drive.getTotalSpace()) / 1024;
                     if (totalSpace < 1)
                     {
-                        li.SubItems.Add(db1.getTotalSpace().ToString() + " MB");
+                        li.SubItems.Add(drive.getTotalSpace().ToString() + " MB");
                     }
                     else
                     {
@@ -927,7 +927,7 @@ namespace SolreTo
                     }
                     if (usedSpace < 1)
                     {
-                        li.SubItems.Add(Convert.ToString(Convert.ToInt64(db1.getTotalSpace()) - Convert.ToInt64(db1.getFreeSpace())) + " MB");
+                        li.SubItems.Add(Convert.ToString(drive.getTotalSpace() - drive.getFreeSpace()) + " MB");
                     }
                     else
                     {
@@ -935,7 +935,7 @@ namespace SolreTo
                     }
                     if (freeSpace < 1)
                     {
-                        li.SubItems.Add(db1.getFreeSpace().ToString() + " MB");
+                        li.SubItems.Add(drive.getFreeSpace().ToString() + " MB");
                     }
                     else
                     {
@@ -943,16 +943,16 @@ namespace SolreTo
                     }
                     if (VersionManager.isTrialMode)
                     {
-                        // Trial mode always shows the 2048 MB limit that getLimitList pins.
+                        // Trial mode always shows the 2048 MB limit that showDriveLimit pins.
                         li.SubItems.Add("2048");
                     }
-                    else if (db1.getDriveLimit().ToString() == "0")
+                    else if (drive.getDriveLimit() == 0)
                     {
                         li.SubItems.Add("Not Defined");
                     }
                     else
                     {
-                        li.SubItems.Add(db1.getDriveLimit().ToString() + " MB");
+                        li.SubItems.Add(drive.getDriveLimit().ToString() + " MB");
                     }
                     listView2.Items.Add(li);
                 }
@@ -1032,14 +1032,14 @@ namespace SolreTo
 
         private void cmb_Drives_SelectedIndexChanged(object sender, EventArgs e)
         {
-            getLimitList();
+            showDriveLimit();
         }
 
-        private void getLimitList()
+        private void showDriveLimit()
         {
             if (VersionManager.isTrialMode)
             {
-                txt_DriveLimit.Value = Convert.ToDecimal(2048);
+                txt_DriveLimit.Value = 2048;
                 txt_DriveLimit.Maximum = 2048;
                 txt_DriveLimit.Minimum = 2048;
                 return;
@@ -1069,11 +1069,11 @@ namespace SolreTo
             // identical.
             if (enableSolreToToolStripMenuItem.Text == "Disable Windows Server Monitor")
             {
-                stopService("WindowsServerMonitor");
+                stopService(SERVICE_NAME);
             }
             else
             {
-                startService("WindowsServerMonitor");
+                startService(SERVICE_NAME);
             }
             checkSolreToStatus();
         }
@@ -1136,7 +1136,6 @@ namespace SolreTo
                     dt_mts.Columns.Add("MemoryUsageMonitoringTime");
                     dt_mts.Columns.Add("DiskUsageMonitoringTime");
                     dt_mts.Columns.Add("NetworkUsageMonitoringTime");
-                    dt_mts.NewRow();
                     // Values are in seconds, and the column order is fixed.
                     // retrieveMonitoringSettings reads column 0 (service, 60 s = 1 minute) and
                     // column 3 (disk, 300 s = 5 minutes). The 20 and 30 match the divisors used
@@ -1158,14 +1157,14 @@ namespace SolreTo
 
         private void chkService_CheckedChanged(object sender, EventArgs e)
         {
-            isEnableorDisable();
+            saveEnableDisable();
         }
 
         /// <summary>
         /// Rewrites all five flags from the current checkbox states, so the file always holds one
         /// full row. Any failure is ignored without a message.
         /// </summary>
-        private void isEnableorDisable()
+        private void saveEnableDisable()
         {
             try
             {
@@ -1176,7 +1175,6 @@ namespace SolreTo
                 dt_Ed.Columns.Add("isMemorUsageEnabled");
                 dt_Ed.Columns.Add("isDiskUsageEnabled");
                 dt_Ed.Columns.Add("isNetworkUsageEnabled");
-                dt_Ed.NewRow();
                 dt_Ed.Rows.Add();
                 dt_Ed.Rows[0][0] = chkService.Checked.ToString();
                 dt_Ed.Rows[0][1] = chkCpu.Checked.ToString();

@@ -5,7 +5,7 @@ using System.IO;
 namespace SolreTo
 {
     /// <summary>
-    /// Appends one line per call to a monthly file under APP_PATH\Logs.
+    /// Appends one line per call to a monthly file under APPLICATION_PATH\Logs.
     /// </summary>
     class Logging
     {
@@ -23,7 +23,6 @@ namespace SolreTo
             {
                 
                 string fileName = ZenbeZa.GlobalParameters.APPLICATION_PATH  + "\\Logs\\" + getLogFileName() + ".log";
-                FileInfo logFileInfo = new FileInfo(fileName);
                 using (FileStream logFileStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite))
                 {
                     logFileStream.Seek(logFileStream.Length, SeekOrigin.Begin);

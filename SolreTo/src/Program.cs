@@ -24,7 +24,7 @@ namespace SolreTo
         static void Main()
         {
     
-            #region Checking for duplicate settings
+            #region Checking for a duplicate instance
             // This runs before the log path is known, so a second copy exits without writing
             // anything.
             if (isDuplicateInstance())
@@ -32,13 +32,13 @@ namespace SolreTo
                 return;
             }
             #endregion
-            // writeLog builds its path from APP_PATH, so this must be set before the first log
-            // call.
+            // writeLog builds its path from APPLICATION_PATH, so this must be set before the first
+            // log call.
             ZenbeZa.GlobalParameters.APPLICATION_PATH = Application.StartupPath;
             Logging.writeLog("Application Started", Logging.INFO);
             
             checkAndCreateLogFolder();
-            XmlParameter settings = XmlParameter.getInstance();
+            XmlParameter.getInstance();
 
             
             Application.EnableVisualStyles();
@@ -51,7 +51,7 @@ namespace SolreTo
             alvelix.Hide();
          
             #region License Check
-            // This relative path resolves against the working directory, not APP_PATH.
+            // This relative path resolves against the working directory, not APPLICATION_PATH.
             if (File.Exists("License.dat"))
             {
                 // Besides the result, checkLicense sets VersionManager.isTrialMode and may set the

@@ -1,7 +1,7 @@
 namespace SolreTo
 {
     /// <summary>
-    /// Shared settings object; Program.Main creates it once at start-up.
+    /// Shared settings object, holding no values yet; Program.Main creates it once at start-up.
     /// </summary>
     class XmlParameter
     {

@@ -55,7 +55,7 @@ namespace WindowsServerMonitor.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WindowsServerMonitorService.exe"), Path.Combine(folder, "WindowsServerMonitorService.exe"));
             using (ModalCloser closer = new ModalCloser(form))
             {
-                Reflect.call(form, "Form1_Load", null, EventArgs.Empty);
+                Reflect.call(form, "ConfigForm_Load", null, EventArgs.Empty);
                 Assert.Empty(closer.seen);
             }
             Assert.True(Directory.Exists(Path.Combine(folder, "Config")));
@@ -72,7 +72,7 @@ namespace WindowsServerMonitor.Tests
             // A later run only starts it.
             new window::System.ServiceProcess.ServiceController("WindowsServerMonitor").Stop();
             restart();
-            Reflect.call(form, "Form1_Load", null, EventArgs.Empty);
+            Reflect.call(form, "ConfigForm_Load", null, EventArgs.Empty);
             Assert.Equal("Running", Machine.status("WindowsServerMonitor"));
         }
 

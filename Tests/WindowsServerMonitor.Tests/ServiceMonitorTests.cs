@@ -269,7 +269,7 @@ namespace WindowsServerMonitor.Tests
             try
             {
                 Reflect.call(form, "loadDrives");
-                form.getDiskUsageDefaultSettings();
+                form.saveDiskUsageDefaultSettings();
                 // A drive the settings list before this one is gone.
                 Machine.unmountDrive(gone);
                 Reflect.call(svc, "readDiskData");

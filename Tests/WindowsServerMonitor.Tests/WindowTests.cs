@@ -131,7 +131,7 @@ namespace WindowsServerMonitor.Tests
             Assert.Equal("False", saved("EnableDisable.xml", 1));
             Assert.Equal("True", saved("EnableDisable.xml", 4));
             restart();
-            Reflect.call(form, "checkStatusChange");
+            Reflect.call(form, "loadEnableDisable");
             Assert.True(control<CheckBox>("chkDisk").Checked);
             Assert.False(control<CheckBox>("chkCpu").Checked);
         }
@@ -221,7 +221,7 @@ namespace WindowsServerMonitor.Tests
             using (ModalCloser closer = new ModalCloser(form))
             {
                 form.Show();
-                foreach (string restore in new[] { "restoreToolStripMenuItem_Click", "notifyIcon1_MouseDoubleClick" })
+                foreach (string restore in new[] { "restoreToolStripMenuItem_Click", "ntfy_sysIcon_MouseDoubleClick" })
                 {
                     // The window manager minimizes the shown window (Resize follows) in its own time.
                     form.WindowState = FormWindowState.Minimized;

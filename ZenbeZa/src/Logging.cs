@@ -17,7 +17,6 @@ namespace ZenbeZa
            try
            {
                String filename = GlobalParameters.APPLICATION_PATH + "\\Logs\\" + getLogFileName(logfile) + ".log" ;
-               FileInfo info = new FileInfo(filename);
                using (FileStream logfiles = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite))
                {
                    logfiles.Seek(logfiles.Length, SeekOrigin.Begin);

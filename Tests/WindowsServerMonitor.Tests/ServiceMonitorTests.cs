@@ -111,7 +111,7 @@ namespace WindowsServerMonitor.Tests
         [Fact]
         public void cpu_above_the_limit_for_the_duration_mails_once_then_normal()
         {
-            svc.cpuUsage();
+            svc.createCpuCounter();
             bool busy = true;
             Thread[] load = Enumerable.Range(0, Environment.ProcessorCount).Select(i => new Thread(() => { while (busy) { } })).ToArray();
             foreach (Thread t in load) t.Start();
@@ -124,7 +124,7 @@ namespace WindowsServerMonitor.Tests
             Assert.Single(subjects(), s => s.Contains("CPU Usage is High"));
             Assert.Contains("CPU Usage is High", report());
 
-            Reflect.call(svc, "CpuUsageCounter", 0f);
+            Reflect.call(svc, "checkCpuUsage", 0f);
             Assert.Contains(subjects(), s => s.Contains("CPU Usage Normal"));
 
             // An alert the mail server could not take goes out on the next tick.
@@ -132,10 +132,10 @@ namespace WindowsServerMonitor.Tests
             Reflect.raise(form, "button3_Click");
             for (int i = 0; i < 6; i++)
             {
-                Reflect.call(svc, "CpuUsageCounter", 50f);
+                Reflect.call(svc, "checkCpuUsage", 50f);
             }
             saveAccountSettings(false, false, "7");
-            Reflect.call(svc, "CpuUsageCounter", 50f);
+            Reflect.call(svc, "checkCpuUsage", 50f);
             Assert.Equal(2, subjects().Count(s => s.Contains("CPU Usage is High")));
         }
 
@@ -143,7 +143,7 @@ namespace WindowsServerMonitor.Tests
         public void used_memory_is_total_less_available_and_above_the_limit_mails()
         {
             Reflect.call(svc, "getTotalMemory");
-            svc.memoryUsage();
+            svc.createRamCounter();
             for (int i = 0; i < 6; i++)
             {
                 Reflect.raise(svc, "tm_MemoryUsage_Elapsed");
@@ -156,7 +156,7 @@ namespace WindowsServerMonitor.Tests
             Assert.Contains("Memory Usage is HIGH", report());
 
             Reflect.set(svc, "AvaMem", total);
-            Reflect.call(svc, "memUsageCounter");
+            Reflect.call(svc, "checkMemoryUsage");
             Assert.Contains(subjects(), s => s.Contains("Memory Usage is Normal"));
         }
 
@@ -171,10 +171,10 @@ namespace WindowsServerMonitor.Tests
             Assert.Equal(0.08, service::ZenbeZa.NetworkSpeed.FormatPercentage(50, 50), 3);
             for (int i = 0; i < 6; i++)
             {
-                Reflect.call(svc, "NetworkUsageCounter", 50.0);
+                Reflect.call(svc, "checkNetworkUsage", 50.0);
             }
             Assert.Single(subjects(), s => s.Contains("Network Usage is High"));
-            Reflect.call(svc, "NetworkUsageCounter", 0.0);
+            Reflect.call(svc, "checkNetworkUsage", 0.0);
             Assert.Contains(subjects(), s => s.Contains("Network Usage is Normal"));
             Assert.Contains("Network Usage is NORMAL", report());
         }
@@ -205,7 +205,7 @@ namespace WindowsServerMonitor.Tests
             Reflect.call(svc, "checkingAccountSettings");
             for (int i = 0; i < 6; i++)
             {
-                Reflect.call(svc, "CpuUsageCounter", 50f);
+                Reflect.call(svc, "checkCpuUsage", 50f);
             }
             Reflect.raise(svc, "tm_WeeklyTimer_Elapsed");
             Reflect.raise(svc, "tm_WeeklyTimer_Elapsed");

@@ -30,9 +30,8 @@ namespace ZenbeZa
 
         public bool isDriveAlreadyNotified(String drive)
         {
-            string value = (string)drives[drive];
-            string value1 = drives[drive].ToString();
-            if (value1 == "" || value1 == "False")
+            string value = drives[drive].ToString();
+            if (value == "" || value == "False")
             {
                 return false;
             }

@@ -15,7 +15,7 @@ namespace ZenbeZa
     class NetworkUsageNotification
     {
         private static NetworkUsageNotification singleton;
-        // threshold cnt
+        // consecutive samples over the limit
         public int networkcnt;
         private DateTime loadtime;
         public static Boolean NetworkUBusy = false;

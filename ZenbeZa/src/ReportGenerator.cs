@@ -89,13 +89,13 @@ namespace ZenbeZa
                 long fileDate;
                 if (Int64.TryParse(Path.GetFileNameWithoutExtension(fi.Name), out fileDate) && fileDate < Convert.ToInt64(DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString()))
                 {
-                    MessageBox.Show(fi.Name.ToString());
+                    MessageBox.Show(fi.Name);
                 }
             }
         }
 
 
-        public static String sendSummaryEmail(ulong lastTime)
+        public static String getSummaryEmail(ulong lastTime)
         {
             readReportFile();
             DateTime time1 = new DateTime(1970, 1, 1, 0,0,0, DateTimeKind.Utc);

@@ -34,7 +34,7 @@ namespace ZenbeZa
         long memLimit;
         long memUsage;
         float memDuration;
-        public static string DATA_FILE = @"Config\Services.xml";
+        public static string SERVICE_FILE = @"Config\Services.xml";
         public string description = "";
         public string servicename = "";
         public string state = "";
@@ -55,24 +55,24 @@ namespace ZenbeZa
 
         string disk = "";
         public static string ACC_FILE = @"Config\AccountSettings.xml";
-        public static string CPU_FIlE = @"Config\cpuUsage.xml";
-        public static string NETWORK_FIlE = @"Config\networkUsage.xml";
-        public static string MEM_FIlE = @"Config\memUsage.xml";
-        public static string DISK_FIlE = @"Config\diskUsage.xml";
+        public static string CPU_FILE = @"Config\cpuUsage.xml";
+        public static string NETWORK_FILE = @"Config\networkUsage.xml";
+        public static string MEM_FILE = @"Config\memUsage.xml";
+        public static string DISK_FILE = @"Config\diskUsage.xml";
         public static string CHECK_CONFIG_FILE = @"Setting.txt";
         public static string MONITORING_SETTINGS = @"Config\MonitoringSettings.xml";
-        public static DateTime onLoadFileTime;
+        public static DateTime onLoadMonitoringFileTime;
         public static DateTime onLoadServiceFileTime;
         public static DateTime onLoadCPUFileTime;
         public static DateTime onLoadMemoryFileTime;
         public static DateTime onLoadDiskFileTime;
         public static DateTime onLoadAccSettingFileTime;
         public static DateTime onLoadNetworkFileTime;
-        long serviceTimer;
-        long cpuTimer;
-        long memoryTimer;
-        long diskTimer;
-        long networkTimer;
+        long serviceInterval;
+        long cpuInterval;
+        long memoryInterval;
+        long diskInterval;
+        long networkInterval;
 
         public static bool isMainTimerRunning = false;
         public static bool isServiceTimerRunning = false;
@@ -167,7 +167,7 @@ namespace ZenbeZa
         {
             try
             {
-                if (!System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + DATA_FILE))
+                if (!System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + SERVICE_FILE))
                 {
                     writeServiceLog("Services Monitoring File Not Exists", LogType.INFO);
                     return;
@@ -294,10 +294,10 @@ namespace ZenbeZa
             try
             {
 
-                if (System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + DATA_FILE))
+                if (System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + SERVICE_FILE))
                 {
                     dsService = new DataSet();
-                    dsService.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + DATA_FILE);
+                    dsService.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + SERVICE_FILE);
                 
                     writeServiceLog("Read Service Data File Success", LogType.DEBUG);
                     writeServiceLog("******** Creating List Of Monitoring Services *********", LogType.INFO);
@@ -324,7 +324,7 @@ namespace ZenbeZa
                     for (int i = 0; i < serviceNames.Length; i++)
                     {
                         k = 0;
-                        writeServiceLog(serviceNames[i].ToString(), LogType.INFO);
+                        writeServiceLog(serviceNames[i], LogType.INFO);
                         writeServiceLog(serviceNames.Length.ToString(), LogType.DEBUG);
                         foreach (DataRow row in dsService.Tables[0].Rows)
                         {
@@ -446,13 +446,12 @@ namespace ZenbeZa
         private void getCurrentMemoryUsage()
         {
             long memUsage = 0;
-            Process p=null;
-            p=Process.GetCurrentProcess();
+            Process p=Process.GetCurrentProcess();
             if (!p.HasExited)
             {
                 p.Refresh();
                 memUsage = p.WorkingSet64 / 1024;
-                writeMemoryLog("Memory Usage By ITA Service " + memUsage.ToString() + " Kb", LogType.DEBUG);
+                writeServiceMemoryLog("Memory Usage By ITA Service " + memUsage.ToString() + " Kb", LogType.DEBUG);
             }
         }
 
@@ -460,10 +459,10 @@ namespace ZenbeZa
         {
                 if (VersionManager.isTrialMode == false)
             {
-                if (System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + CPU_FIlE))
+                if (System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + CPU_FILE))
                 {
                     dsCpuUsage = new DataSet();
-                    dsCpuUsage.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + CPU_FIlE);
+                    dsCpuUsage.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + CPU_FILE);
                 }
             }
         }
@@ -472,15 +471,15 @@ namespace ZenbeZa
         {
             if (VersionManager.isTrialMode == false)
             {
-                if (System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + NETWORK_FIlE))
+                if (System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + NETWORK_FILE))
                 {
                     dsNetworkUsage = new DataSet();
-                    dsNetworkUsage.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + NETWORK_FIlE);
+                    dsNetworkUsage.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + NETWORK_FILE);
                 }
             }
         }
         DataSet dsCpuUsage = new DataSet();
-        private void CpuUsageCounter(float cpuUsage)
+        private void checkCpuUsage(float cpuUsage)
         {
             try
             {
@@ -490,8 +489,8 @@ namespace ZenbeZa
                     writeCPuUsageLog("Cpu Usage Trial Limit =100 ", LogType.INFO);
                     writeCPuUsageLog("CPU Usage Trial Monitoring Duration = 6", LogType.INFO);
                     writeCPuUsageLog("Current CPU Usage = " + cpuUsage, LogType.INFO);
-                    cpuLimit = Convert.ToSingle(5);
-                    cpuDuration = Convert.ToSingle(6);
+                    cpuLimit = 5;
+                    cpuDuration = 6;
                 }
                 else
                 {
@@ -548,7 +547,7 @@ namespace ZenbeZa
         }
 
 
-        private void NetworkUsageCounter(double networkUsage)
+        private void checkNetworkUsage(double networkUsage)
         {
             try
             {
@@ -559,8 +558,8 @@ namespace ZenbeZa
                     writeNetworkUsageLog("Network Usage Trial Limit =100 ", LogType.INFO);
                     writeNetworkUsageLog("Network Usage Trial Monitoring Duration = 6", LogType.INFO);
                     writeNetworkUsageLog("Current Network Usage = " + networkUsage, LogType.INFO);
-                    networkLimit =Convert.ToSingle( 5);
-                    networkDuration =Convert.ToSingle( 6);
+                    networkLimit =5;
+                    networkDuration =6;
                     
                     
                 }
@@ -621,16 +620,16 @@ namespace ZenbeZa
         {
             if (VersionManager.isTrialMode == false)
             {
-                if (System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + MEM_FIlE))
+                if (System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + MEM_FILE))
                 {
                     dsMemUsage = new DataSet();
-                    dsMemUsage.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + MEM_FIlE);
+                    dsMemUsage.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + MEM_FILE);
 
                 }
             }
         }
         DataSet dsMemUsage = new DataSet();
-        private void memUsageCounter()
+        private void checkMemoryUsage()
         {
             try
             {
@@ -642,11 +641,11 @@ namespace ZenbeZa
                         writeMemUsageLog("MEM Usage Trial Monitoring Duration =6 ", LogType.INFO);
                         writeMemUsageLog("Current MEMORY Usage = " + getCurrentMem(), LogType.INFO);
 
-                        memLimit = Convert.ToInt64(250);
+                        memLimit = 250;
                         writeMemUsageLog("Reading Memory Limit", LogType.DEBUG);
                         memUsage = getCurrentMem();
                         writeMemUsageLog("Reading Current Memory Usage ", LogType.DEBUG);
-                        memDuration = Convert.ToSingle(6);
+                        memDuration = 6;
                         writeMemUsageLog("Reading Monitoring Duaration ", LogType.DEBUG);
                     
                 }
@@ -702,12 +701,12 @@ namespace ZenbeZa
                 writeMemUsageLog(ex.ToString(), LogType.ERROR);
             }
         }
-        public void memoryUsage()
+        public void createRamCounter()
         {
             ramCounter = new PerformanceCounter("Memory", "Available MBytes");
         }
 
-        public void cpuUsage()
+        public void createCpuCounter()
         {
             try
             {
@@ -753,10 +752,10 @@ namespace ZenbeZa
             try
             {
                
-                    if (System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + DISK_FIlE))
+                    if (System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\" + DISK_FILE))
                     {
                         dsDiskData = new DataSet();
-                        dsDiskData.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + DISK_FIlE);
+                        dsDiskData.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + DISK_FILE);
                         writeDiskLog("Read Disk Data File Success", LogType.DEBUG);
                         foreach (DataRow row in dsDiskData.Tables[0].Rows)
                         {
@@ -803,11 +802,11 @@ namespace ZenbeZa
                     return;
                 }
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from Win32_LogicalDisk");
-                ManagementObjectCollection disk1 = searcher.Get();
+                ManagementObjectCollection logicalDisks = searcher.Get();
                 string drive = "";
                 long limitSpace = 0;
                 int diskDataCounter = 0;
-                foreach (ManagementObject MyDisk in disk1)
+                foreach (ManagementObject MyDisk in logicalDisks)
                 {
                     disk = MyDisk["Caption"].ToString();
                     if (MyDisk["DriveType"].ToString() == "3")
@@ -823,7 +822,7 @@ namespace ZenbeZa
                             }
                         }
 
-                        if (drive == MyDisk["Caption"].ToString())
+                        if (drive == disk)
                         {
                             if (VersionManager.isTrialMode)
                             {
@@ -844,7 +843,7 @@ namespace ZenbeZa
                                 if (!DiskUsageNotification.getInstance().isDriveAlreadyNotified(disk))
                                 {
                                     writeDiskLog("Free Space In " + disk + Convert.ToString(freeSpace / 1024 / 1024), LogType.INFO);
-                                    if (Send_Email("Limit Exceeded for Drive " + disk + " On " + FServerName, MyDisk["Caption"].ToString() + " Drive Has Exceeded Its Limits On " + DateTime.Now.ToString(),false))
+                                    if (Send_Email("Limit Exceeded for Drive " + disk + " On " + FServerName, disk + " Drive Has Exceeded Its Limits On " + DateTime.Now.ToString(),false))
                                     {
                                         ReportGenerator.addSummary(ReportGenerator.DISK, "Drive " + disk + " Limits Exceeded On " + FServerName, DateTime.Now.ToString());
                                         writeDiskLog("Email Sent for " + disk, LogType.INFO);
@@ -908,15 +907,15 @@ namespace ZenbeZa
 
 
                 string typeMSG = "";
-                if (type == (int)LogType.INFO)
+                if (type == LogType.INFO)
                 {
                     typeMSG = "INFO";
                 }
-                else if (type == (int)LogType.ERROR)
+                else if (type == LogType.ERROR)
                 {
                     typeMSG = "ERROR";
                 }
-                else if (type == (int)LogType.DEBUG)
+                else if (type == LogType.DEBUG)
                 {
                     typeMSG = "DEBUG";
                     if (!isDebugModeOn)
@@ -954,15 +953,15 @@ namespace ZenbeZa
 
 
                 string typeMSG = "";
-                if (type == (int)LogType.INFO)
+                if (type == LogType.INFO)
                 {
                     typeMSG = "INFO";
                 }
-                else if (type == (int)LogType.ERROR)
+                else if (type == LogType.ERROR)
                 {
                     typeMSG = "ERROR";
                 }
-                else if (type == (int)LogType.DEBUG)
+                else if (type == LogType.DEBUG)
                 {
                     typeMSG = "DEBUG";
                     if (!isDebugModeOn)
@@ -1001,15 +1000,15 @@ namespace ZenbeZa
 
 
                 string typeMSG = "";
-                if (type == (int)LogType.INFO)
+                if (type == LogType.INFO)
                 {
                     typeMSG = "INFO";
                 }
-                else if (type == (int)LogType.ERROR)
+                else if (type == LogType.ERROR)
                 {
                     typeMSG = "ERROR";
                 }
-                else if (type == (int)LogType.DEBUG)
+                else if (type == LogType.DEBUG)
                 {
                     typeMSG = "DEBUG";
                     if (!isDebugModeOn)
@@ -1048,15 +1047,15 @@ namespace ZenbeZa
 
 
                 string typeMSG = "";
-                if (type == (int)LogType.INFO)
+                if (type == LogType.INFO)
                 {
                     typeMSG = "INFO";
                 }
-                else if (type == (int)LogType.ERROR)
+                else if (type == LogType.ERROR)
                 {
                     typeMSG = "ERROR";
                 }
-                else if (type == (int)LogType.DEBUG)
+                else if (type == LogType.DEBUG)
                 {
                     typeMSG = "DEBUG";
                     if (!isDebugModeOn)
@@ -1086,7 +1085,7 @@ namespace ZenbeZa
 
         }
 
-        private void writeMemoryLog(string text, int type)
+        private void writeServiceMemoryLog(string text, int type)
         {
             try
             {
@@ -1095,15 +1094,15 @@ namespace ZenbeZa
 
 
                 string typeMSG = "";
-                if (type == (int)LogType.INFO)
+                if (type == LogType.INFO)
                 {
                     typeMSG = "INFO";
                 }
-                else if (type == (int)LogType.ERROR)
+                else if (type == LogType.ERROR)
                 {
                     typeMSG = "ERROR";
                 }
-                else if (type == (int)LogType.DEBUG)
+                else if (type == LogType.DEBUG)
                 {
                     typeMSG = "DEBUG";
                     if (!isDebugModeOn)
@@ -1143,15 +1142,15 @@ namespace ZenbeZa
 
 
                 string typeMSG = "";
-                if (type == (int)LogType.INFO)
+                if (type == LogType.INFO)
                 {
                     typeMSG = "INFO";
                 }
-                else if (type == (int)LogType.ERROR)
+                else if (type == LogType.ERROR)
                 {
                     typeMSG = "ERROR";
                 }
-                else if (type == (int)LogType.DEBUG)
+                else if (type == LogType.DEBUG)
                 {
                     typeMSG = "DEBUG";
                     if (!isDebugModeOn)
@@ -1189,15 +1188,15 @@ namespace ZenbeZa
 
 
                 string typeMSG = "";
-                if (type == (int)LogType.INFO)
+                if (type == LogType.INFO)
                 {
                     typeMSG = "INFO";
                 }
-                else if (type == (int)LogType.ERROR)
+                else if (type == LogType.ERROR)
                 {
                     typeMSG = "ERROR";
                 }
-                else if (type == (int)LogType.DEBUG)
+                else if (type == LogType.DEBUG)
                 {
                     typeMSG = "DEBUG";
                     if (!isDebugModeOn)
@@ -1264,7 +1263,7 @@ namespace ZenbeZa
                 if (enableCpuUsage)
                 {
                     cpuUsage = cpuCounter.NextValue();
-                    CpuUsageCounter(cpuUsage);
+                    checkCpuUsage(cpuUsage);
                 }
                 isCPUUsageTimerRunning = false;
 
@@ -1284,7 +1283,7 @@ namespace ZenbeZa
                     getCurrentMem();
 
 
-                    memUsageCounter();
+                    checkMemoryUsage();
                 }
                 isMemoryUsageTimerRunning = false;
         }
@@ -1315,23 +1314,23 @@ namespace ZenbeZa
                 if (VersionManager.isTrialMode)
                 {
                     writeLog("Loading Trial Mode Monitoring Settings", LogType.DEBUG);
-                    serviceTimer = 600 * 1000;
-                    tm_Services.Interval = serviceTimer;
-                    cpuTimer = 600 * 1000;
-                    tm_CPUUsage.Interval = cpuTimer;
-                    writeLog("CPU Usage Timer Interval Time Settings=" + cpuTimer, LogType.DEBUG);
+                    serviceInterval = 600 * 1000;
+                    tm_Services.Interval = serviceInterval;
+                    cpuInterval = 600 * 1000;
+                    tm_CPUUsage.Interval = cpuInterval;
+                    writeLog("CPU Usage Timer Interval Time Settings=" + cpuInterval, LogType.DEBUG);
 
 
-                    networkTimer = 600 * 1000;
-                    tm_NetworkUsage.Interval = networkTimer;
-                    writeLog("Network Usage Timer Interval Time Settings=" + networkTimer, LogType.DEBUG);
+                    networkInterval = 600 * 1000;
+                    tm_NetworkUsage.Interval = networkInterval;
+                    writeLog("Network Usage Timer Interval Time Settings=" + networkInterval, LogType.DEBUG);
 
-                    memoryTimer = 600 * 1000;
-                    tm_MemoryUsage.Interval = memoryTimer;
-                    writeLog("Memory Usage Timer Interval Time Settings=" + memoryTimer, LogType.DEBUG);
+                    memoryInterval = 600 * 1000;
+                    tm_MemoryUsage.Interval = memoryInterval;
+                    writeLog("Memory Usage Timer Interval Time Settings=" + memoryInterval, LogType.DEBUG);
 
-                    diskTimer = 3600 * 1000;
-                    tm_DiskUsage.Interval = diskTimer;
+                    diskInterval = 3600 * 1000;
+                    tm_DiskUsage.Interval = diskInterval;
 
                 }
                 else
@@ -1341,35 +1340,35 @@ namespace ZenbeZa
                     ds.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + MONITORING_SETTINGS);
 
 
-                    serviceTimer = Convert.ToInt64(ds.Tables[0].Rows[0][0].ToString()) * 1000;
-                    tm_Services.Interval = serviceTimer;
-                    writeLog("Service Timer Interval Time Settings=" + serviceTimer, LogType.DEBUG);
+                    serviceInterval = Convert.ToInt64(ds.Tables[0].Rows[0][0].ToString()) * 1000;
+                    tm_Services.Interval = serviceInterval;
+                    writeLog("Service Timer Interval Time Settings=" + serviceInterval, LogType.DEBUG);
 
 
-                    cpuTimer = Convert.ToInt64(ds.Tables[0].Rows[0][1].ToString()) * 1000;
-                    tm_CPUUsage.Interval = cpuTimer;
+                    cpuInterval = Convert.ToInt64(ds.Tables[0].Rows[0][1].ToString()) * 1000;
+                    tm_CPUUsage.Interval = cpuInterval;
                     writeLog("CPU Usage Timer Interval Time Settings=20000", LogType.DEBUG);
 
 
-                    memoryTimer = Convert.ToInt64(ds.Tables[0].Rows[0][2].ToString()) * 1000;
-                    tm_MemoryUsage.Interval = memoryTimer;
+                    memoryInterval = Convert.ToInt64(ds.Tables[0].Rows[0][2].ToString()) * 1000;
+                    tm_MemoryUsage.Interval = memoryInterval;
                     writeLog("Memory Usage Timer Interval Time Settings=20000", LogType.DEBUG);
 
 
 
-                    diskTimer = Convert.ToInt64(ds.Tables[0].Rows[0][3].ToString()) * 1000;
-                    tm_DiskUsage.Interval = diskTimer;
-                    writeLog("Disk Usage Timer Interval Time Settings="+diskTimer, LogType.DEBUG);
+                    diskInterval = Convert.ToInt64(ds.Tables[0].Rows[0][3].ToString()) * 1000;
+                    tm_DiskUsage.Interval = diskInterval;
+                    writeLog("Disk Usage Timer Interval Time Settings="+diskInterval, LogType.DEBUG);
                     if (ds.Tables[0].Columns.Count == 4)
                     {
-                        networkTimer = 60 * 1000;
+                        networkInterval = 60 * 1000;
                     }
                     else
                     {
-                        networkTimer = Convert.ToInt64(ds.Tables[0].Rows[0][4].ToString()) * 1000;
+                        networkInterval = Convert.ToInt64(ds.Tables[0].Rows[0][4].ToString()) * 1000;
                     }
-                    tm_NetworkUsage.Interval = networkTimer;
-                    writeLog("Network Usage Timer Interval Time Settings="+networkTimer, LogType.DEBUG);
+                    tm_NetworkUsage.Interval = networkInterval;
+                    writeLog("Network Usage Timer Interval Time Settings="+networkInterval, LogType.DEBUG);
                 }
             } 
             catch (Exception ex)
@@ -1387,8 +1386,8 @@ namespace ZenbeZa
             }
             isMainTimerRunning = true;
             loadEnableDisable();
-            isAccountSettingsFileModified();
-            isMonitoringFileModified();
+            checkAccountSettingsFileModified();
+            checkMonitoringFileModified();
 
             isMainTimerRunning = false;
         }
@@ -1428,7 +1427,7 @@ namespace ZenbeZa
             {
                 DataSet ds = new DataSet();
                 ds.ReadXml(GlobalParameters.APPLICATION_PATH + @"\" + ENABLEDISABLE_CONF_FILE);
-                if (Convert.ToBoolean(ds.Tables[0].Rows[0][0].ToString() == "False"))
+                if (ds.Tables[0].Rows[0][0].ToString() == "False")
                 {
                     tm_Services.Enabled = false;
                     writeLog("Service Timer Is Disabled", LogType.INFO);
@@ -1437,9 +1436,9 @@ namespace ZenbeZa
                 {
                     tm_Services.Enabled = true;
                     writeLog("Service Timer Is Enabled", LogType.DEBUG);
-                    isServiceFileModified();
+                    checkServiceFileModified();
                 }
-                if (Convert.ToBoolean(ds.Tables[0].Rows[0][1].ToString() == "False"))
+                if (ds.Tables[0].Rows[0][1].ToString() == "False")
                 {
                     tm_CPUUsage.Enabled = false;
                     writeLog("CPU Timer Is Disabled", LogType.INFO);
@@ -1448,9 +1447,9 @@ namespace ZenbeZa
                 {
                     tm_CPUUsage.Enabled = true;
                     writeLog("CPU Timer Is Enabled", LogType.DEBUG);
-                    isCPUFileModified();
+                    checkCPUFileModified();
                 }
-                if (Convert.ToBoolean(ds.Tables[0].Rows[0][2].ToString() == "False"))
+                if (ds.Tables[0].Rows[0][2].ToString() == "False")
                 {
                     tm_MemoryUsage.Enabled = false;
                     writeLog("Memory Timer Is Disabled", LogType.INFO);
@@ -1459,20 +1458,20 @@ namespace ZenbeZa
                 {
                     tm_MemoryUsage.Enabled = true;
                     writeLog("Memory Timer Is Enabled", LogType.DEBUG);
-                    isMemoryFileModified();
+                    checkMemoryFileModified();
                 }
-                if (Convert.ToBoolean(ds.Tables[0].Rows[0][3].ToString() == "False"))
+                if (ds.Tables[0].Rows[0][3].ToString() == "False")
                 {
                     tm_DiskUsage.Enabled = false;
                     writeLog("Disk Timer Is Disabled", LogType.INFO);
                 }
                 else
                 {
-                    isDiskFileModified();
+                    checkDiskFileModified();
                     tm_DiskUsage.Enabled = true;
                     writeLog("Disk Timer Is Enabled", LogType.DEBUG);
                 }
-                if (Convert.ToBoolean(ds.Tables[0].Rows[0][4].ToString() == "False"))
+                if (ds.Tables[0].Rows[0][4].ToString() == "False")
                 {
                     tm_NetworkUsage.Enabled = false;
                     writeLog("Network Timer Is Disabled", LogType.INFO);
@@ -1481,27 +1480,27 @@ namespace ZenbeZa
                 {
                     tm_NetworkUsage.Enabled = true;
                     writeLog("Network Timer Is Enabled", LogType.DEBUG);
-                    isNetworkFileModified();
+                    checkNetworkFileModified();
                 }
                 return true;
             }
             return false;
         }
 
-        private void isMonitoringFileModified()
+        private void checkMonitoringFileModified()
         {
             DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + MONITORING_SETTINGS);
-            writeLog("Monitoring File Time On Load " + onLoadFileTime, LogType.DEBUG);
-            int result = onLoadFileTime.CompareTo(lastWriteDate);
+            writeLog("Monitoring File Time On Load " + onLoadMonitoringFileTime, LogType.DEBUG);
+            int result = onLoadMonitoringFileTime.CompareTo(lastWriteDate);
             if (result == -1)
             {
                 writeLog("Monitoring File Readed at " + DateTime.Now, LogType.INFO);
                 loadMonitoringSettings();
                 writeLog("Monitoring File Modfified at " + DateTime.Now, LogType.INFO);
-                onLoadFileTime = lastWriteDate;
+                onLoadMonitoringFileTime = lastWriteDate;
             }
         }
-        private void isAccountSettingsFileModified()
+        private void checkAccountSettingsFileModified()
         {
             DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + ACC_FILE);
             writeLog("Account Setting Fiel Modified On =" + lastWriteDate, LogType.DEBUG);
@@ -1516,9 +1515,9 @@ namespace ZenbeZa
                 onLoadAccSettingFileTime = lastWriteDate;
             }
         }
-        private void isMemoryFileModified()
+        private void checkMemoryFileModified()
         {
-            DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + MEM_FIlE);
+            DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + MEM_FILE);
             writeLog("Memory File Time on Load =" + onLoadMemoryFileTime, LogType.DEBUG);
             int result = onLoadMemoryFileTime.CompareTo(lastWriteDate);
             if (result == -1)
@@ -1529,9 +1528,9 @@ namespace ZenbeZa
                 writeLog("MEMORY File Modified at " + DateTime.Now, LogType.INFO);
             }
         }
-        private void isServiceFileModified()
+        private void checkServiceFileModified()
         {
-            DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + DATA_FILE);
+            DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + SERVICE_FILE);
             writeLog("Service File Time On Load=" + onLoadServiceFileTime, LogType.DEBUG);
             int result = onLoadServiceFileTime.CompareTo(lastWriteDate);
             if (result == -1)
@@ -1543,9 +1542,9 @@ namespace ZenbeZa
                 onLoadServiceFileTime = lastWriteDate;
             }
         }
-        private void isCPUFileModified()
+        private void checkCPUFileModified()
         {
-            DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + CPU_FIlE);
+            DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + CPU_FILE);
             writeLog("CPU File Time on Load =" + onLoadCPUFileTime, LogType.DEBUG);
             int result = onLoadCPUFileTime.CompareTo(lastWriteDate);
             if (result == -1)
@@ -1556,9 +1555,9 @@ namespace ZenbeZa
                 writeLog("CPU USage File Modified", LogType.INFO);
             }
         }
-        private void isNetworkFileModified()
+        private void checkNetworkFileModified()
         {
-            DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + NETWORK_FIlE);
+            DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + NETWORK_FILE);
             writeLog("Network File Time on Load =" + onLoadNetworkFileTime, LogType.DEBUG);
             int result = onLoadNetworkFileTime.CompareTo(lastWriteDate);
             if (result == -1)
@@ -1569,9 +1568,9 @@ namespace ZenbeZa
                 writeLog("Network USage File Modified", LogType.INFO);
             }
         }
-        private void isDiskFileModified()
+        private void checkDiskFileModified()
         {
-            DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + DISK_FIlE);
+            DateTime lastWriteDate = System.IO.File.GetLastWriteTime(GlobalParameters.APPLICATION_PATH + @"\" + DISK_FILE);
             writeLog("DISK File Time On Load =" + onLoadDiskFileTime, LogType.DEBUG);
             int result = onLoadDiskFileTime.CompareTo(lastWriteDate);
             if (result == -1)
@@ -1639,7 +1638,7 @@ namespace ZenbeZa
                             localKey.SetValue("lastReportSent", Convert.ToUInt64(Math.Round(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalMilliseconds)));
                             
                             writeLog("Sending Summary Email", LogType.INFO);
-                            string summary=ReportGenerator.sendSummaryEmail(lastDate);
+                            string summary=ReportGenerator.getSummaryEmail(lastDate);
                             Send_Email("Monitoring Report for "+FServerName, summary, true);
                             writeLog("Summary Email sent successfully", LogType.INFO);
                         }
@@ -1845,14 +1844,14 @@ namespace ZenbeZa
                     if (enableNeworkUsage)
                     {
                         writeNetworkUsageLog("enabled network usage", LogType.INFO);
-                        NetworkAdapter Adapter1 = adapters[0];
-                        dlspeed = Adapter1.DownloadSpeedKbps;
-                        ulspeed = Adapter1.UploadSpeedKbps;
+                        NetworkAdapter adapter = adapters[0];
+                        dlspeed = adapter.DownloadSpeedKbps;
+                        ulspeed = adapter.UploadSpeedKbps;
                         ns.checkNetworkSpeed();
                         writeNetworkUsageLog("Updload Speed " + ulspeed, LogType.INFO);
                         writeNetworkUsageLog("Download Speed " + dlspeed, LogType.INFO);
                         Double networkUsage = Math.Round(NetworkSpeed.FormatPercentage(dlspeed, ulspeed), 1);
-                        NetworkUsageCounter(networkUsage);
+                        checkNetworkUsage(networkUsage);
                     }
                     isNetworkUsageTimerRunning = false;
             }
@@ -1865,11 +1864,11 @@ namespace ZenbeZa
 
         NetworkSpeed ns = new NetworkSpeed();
         DataSet dsNetworkUsage=new DataSet();
-        public void getNetworkUsgeDefaultSettings()
+        public void saveNetworkUsageDefaultSettings()
         {
             try
             {
-                if (!System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\"+NETWORK_FIlE))
+                if (!System.IO.File.Exists(GlobalParameters.APPLICATION_PATH + @"\"+NETWORK_FILE))
                 {
                     DataSet ds = new DataSet();
                     DataTable dt = new DataTable();
@@ -1879,7 +1878,7 @@ namespace ZenbeZa
                     dt.Rows[0][0] = "50";
                     dt.Rows[0][1] = 1 * 60 / 20;
                     ds.Tables.Add(dt);
-                    dt.WriteXml(GlobalParameters.APPLICATION_PATH + @"\"+NETWORK_FIlE);
+                    dt.WriteXml(GlobalParameters.APPLICATION_PATH + @"\"+NETWORK_FILE);
                 }
             }
             catch (Exception ex)
@@ -1918,8 +1917,8 @@ namespace ZenbeZa
             tm_starter.Enabled = false;
             readAndWriteRegistry();
             writeServiceLog("******************** Service Started " + VersionManager.version + "," + VersionManager.built + " ********************", LogType.INFO);
-            getNetworkUsgeDefaultSettings();
-            onLoadFileTime = DateTime.Now;
+            saveNetworkUsageDefaultSettings();
+            onLoadMonitoringFileTime = DateTime.Now;
             onLoadServiceFileTime = DateTime.Now;
             onLoadCPUFileTime = DateTime.Now;
             onLoadMemoryFileTime = DateTime.Now;
@@ -1938,12 +1937,12 @@ namespace ZenbeZa
 
             if (enableCpuUsage)
             {
-                cpuUsage();
+                createCpuCounter();
             }
             if (enableMemoryUsage)
             {
                 getTotalMemory();
-                memoryUsage();
+                createRamCounter();
             }
             if (enableNeworkUsage)
             {

@@ -36,16 +36,16 @@ namespace ServiceUninstaller
             if (key == null)
                 return;
 
-            string sParentPath = key.GetValue("Path").ToString();
+            string installPath = key.GetValue("Path").ToString();
             key.Close();
             
             // "/u" runs the service executable's installers in uninstall mode, which unregisters
             // the service.
-            ManagedInstallerClass.InstallHelper(new string[] { "/u", sParentPath + "/WindowsServerMonitorService.exe" });
-            RegistryKey key2 = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
+            ManagedInstallerClass.InstallHelper(new string[] { "/u", installPath + "/WindowsServerMonitorService.exe" });
+            RegistryKey softwareKey = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
             // DeleteSubKey throws if SolreTo still has child keys.
-            key2.DeleteSubKey("SolreTo");
-            key2.Close();
+            softwareKey.DeleteSubKey("SolreTo");
+            softwareKey.Close();
         }   // void Uninstall(IDictionary data)
 
         /// <summary> 

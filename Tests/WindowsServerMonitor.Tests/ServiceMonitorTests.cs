@@ -217,6 +217,19 @@ namespace WindowsServerMonitor.Tests
             Assert.Contains("testserver CPU Usage is High", body);
             Assert.Contains("<h4><u>Memory</u></h4><br>No abnormal activity", body);
             Assert.NotNull(Machine.value("SOFTWARE\\SolreTo", "lastReportSent"));
+
+            // Ten report lines still go out in lines of at most 998 characters, as SMTP wants.
+            for (int i = 0; i < 10; i++)
+            {
+                service::ZenbeZa.ReportGenerator.addSummary(service::ZenbeZa.ReportGenerator.SERVICE, "Demo Web Server Service Has Stopped on testserver", DateTime.Now.ToString());
+            }
+            Machine.setValue("SOFTWARE\\SolreTo", "lastReportSent", Machine.value("SOFTWARE\\SolreTo", "id"));
+            Reflect.raise(svc, "tm_WeeklyTimer_Elapsed");
+            Thread.Sleep(300);
+            // The server keeps its mails unordered: the new report is the one with the services.
+            SmtpMessage tenLines = smtp.ReceivedEmail.Single(m => m.Subject.Contains("Monitoring Report for testserver") && m.Data.Contains("Services</u></h4><table"));
+            Assert.Equal(10, tenLines.MessageParts[0].BodyData.Split(new[] { "Demo Web Server Service Has Stopped" }, StringSplitOptions.None).Length - 1);
+            Assert.DoesNotContain(tenLines.Data.Split('\n'), line => line.TrimEnd('\r').Length > 998);
             // The report files are listed beside summary.xml.
             new service::ZenbeZa.ReportGenerator().getReportFiles();
             Machine.deleteKey("SOFTWARE\\SolreTo");

@@ -184,7 +184,8 @@ namespace ZenbeZa
                 sb.Append("<tr>");
                 sb.Append("<td bgcolor=white>" + bean.desc + "</td>");
                 sb.Append("<td bgcolor=white>" + bean.dt + "</td>");
-                sb.Append("</tr>");
+                // One row a line: an SMTP server takes at most 1,000 characters a line.
+                sb.Append("</tr>\r\n");
             
             }
             sb.Append("</table>");
